@@ -1,0 +1,1 @@
+namespace Extensions { internal static class BuildProbe { } }
