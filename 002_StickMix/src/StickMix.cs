@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using Extensions.Drawing;
 using Extensions.Collections;
 using Flowchart.Activity;
 using LanraTro.Rcb4;

@@ -1,6 +1,5 @@
 using Flowchart;
 using Flowchart.Activity;
-using Extensions.Windows.Forms;
 using Extensions.Collections;
 
 namespace Remix

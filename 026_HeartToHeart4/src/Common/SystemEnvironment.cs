@@ -11,9 +11,7 @@ using System.Xml.Serialization;
 
 
 using Extensions;
-using Extensions.Json;
 using Extensions.Collections;
-using Extensions.Utility;
 
 using HeartToHeart4.Properties;
 

@@ -2,11 +2,7 @@ using System;
 
 using Extensions.Data;
 using Extensions.IO;
-using Extensions.Math;
 using Extensions.Collections;
-using Extensions.Text;
-using Extensions.Utils;
-using Extensions.Serialization;
 
 namespace LanraTro
 {

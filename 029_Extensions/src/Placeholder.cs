@@ -1,1 +1,0 @@
-namespace Extensions { internal static class BuildProbe { } }
