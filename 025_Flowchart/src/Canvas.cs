@@ -2876,7 +2876,7 @@ namespace Flowchart
             // to it, so loops in the chart do not cause endless recursion.
             if (activityRouteCollection.ContainsKey(activity.GUID))
             {
-                ActivityRoute route = new ActivityRoute();
+                Activity.ActivityRoute route = new Activity.ActivityRoute();
                 route.GUID = Guid.NewGuid();
                 route.DestGUID = activity.GUID;
                 route.Name = "LoopBack";
@@ -2894,7 +2894,7 @@ namespace Flowchart
                     MessageBoxIcon.Information);
                 return;
             }
-            ActivityRoute r = new ActivityRoute(activity);
+            Activity.ActivityRoute r = new Activity.ActivityRoute(activity);
             activityRouteCollection.Add(r.GUID, r);
             // Every outgoing line except a True branch is followed first, so the False or normal
             // path comes before the True path in the route order.
@@ -2933,7 +2933,7 @@ namespace Flowchart
             }
             if (noLine)
             {
-                ActivityRoute end = new ActivityRoute();
+                Activity.ActivityRoute end = new Activity.ActivityRoute();
                 end.GUID = Guid.NewGuid();
                 end.Name = "End";
                 activityRouteCollection.Add(end.GUID, end);

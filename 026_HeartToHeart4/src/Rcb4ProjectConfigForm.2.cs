@@ -39,7 +39,7 @@ namespace HeartToHeart4
                 ServoItem servo = MainForm.Rcb4Settings.ServoConfigParams[key] as ServoItem;
                 // Frames is cleared for every servo, including NoMotion ones that are never sent.
                 servo.Frames = 0;
-                if (servo.Mode != ICSBase.Modes.NoMotion)
+                if (servo.Mode != ICSBase.Modes.Stop)
                 {
                     cmd.Bytes = Command.MoveComToDevice(0x00, servo.DeviceNumber, servo.Data.Bytes);
                     if (!MainForm.SendCommand(isModified, cmd.Bytes, ref buf))
@@ -64,7 +64,7 @@ namespace HeartToHeart4
                 int addr = 0xffff;
                 try
                 {
-                    if ((ent.Value as ServoItem).Mode != ICSBase.Modes.NoMotion)
+                    if ((ent.Value as ServoItem).Mode != ICSBase.Modes.Stop)
                     {
                         addr = 0x0090 + i * 20;
                     }
@@ -122,7 +122,7 @@ namespace HeartToHeart4
             foreach (string key in MainForm.Rcb4Settings.ServoConfigParams)
             {
                 ServoItem servo = MainForm.Rcb4Settings.ServoConfigParams[key] as ServoItem;
-                if (servo.Mode != ICSBase.Modes.NoMotion)
+                if (servo.Mode != ICSBase.Modes.Stop)
                 {
                     // Dictionary.Add throws if two active servos share a DeviceNumber.
                     dic.Add(servo.DeviceNumber, servo.Position);
@@ -152,17 +152,17 @@ namespace HeartToHeart4
                 // frameSelectBox. A value with no matching case clears the selection with -1.
                 switch (MainForm.Rcb4Settings.Config.Baudrate)
                 {
-                    case LanraTro.Rcb4.Ports.CONFIG.Baudrates.Bps115200:
+                    case LanraTro.Rcb4.Ports.CONFIG.Baudrates.Br115200:
                         {
                             baudrateSelectBox.SelectedIndex = 0;
                             break;
                         }
-                    case LanraTro.Rcb4.Ports.CONFIG.Baudrates.Bps625000:
+                    case LanraTro.Rcb4.Ports.CONFIG.Baudrates.Br625000:
                         {
                             baudrateSelectBox.SelectedIndex = 1;
                             break;
                         }
-                    case LanraTro.Rcb4.Ports.CONFIG.Baudrates.Bps1250000:
+                    case LanraTro.Rcb4.Ports.CONFIG.Baudrates.Br1250000:
                         {
                             baudrateSelectBox.SelectedIndex = 2;
                             break;
@@ -175,22 +175,22 @@ namespace HeartToHeart4
                 }
                 switch (MainForm.Rcb4Settings.Config.FrameTime)
                 {
-                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.MS_3:
+                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.Frame10ms:
                         {
                             frameSelectBox.SelectedIndex = 0;
                             break;
                         }
-                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.MS_5:
+                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.Frame15ms:
                         {
                             frameSelectBox.SelectedIndex = 1;
                             break;
                         }
-                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.MS_7:
+                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.Frame20ms:
                         {
                             frameSelectBox.SelectedIndex = 2;
                             break;
                         }
-                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.MS_9:
+                    case LanraTro.Rcb4.Ports.CONFIG.OptFrameTime.Frame25ms:
                         {
                             frameSelectBox.SelectedIndex = 3;
                             break;
@@ -216,7 +216,7 @@ namespace HeartToHeart4
                     // Only ControlWithEeprom servos are read back. Each one returns 20 data bytes
                     // starting at buf[2], in a 23-byte buffer. A failed read stops the loop, so
                     // servos already read keep their new data and the rest keep their old data.
-                    if (servo.Mode == ICSBase.Modes.ControlWithEeprom)
+                    if (servo.Mode == ICSBase.Modes.Normal)
                     {
                         cmd.Bytes = Command.MoveDeviceToCom(0, servo.DeviceNumber, 20);
                         if (MainForm.SendCommand(isModified, cmd.Bytes, ref buf))
@@ -255,7 +255,7 @@ namespace HeartToHeart4
                     int count = 0;
                     foreach (ServoItem servo in MainForm.Rcb4Settings.ServoConfigParams.AllValues)
                     {
-                        if (servo.Mode == ICSBase.Modes.ControlWithEeprom)
+                        if (servo.Mode == ICSBase.Modes.Normal)
                         {
                             count++;
                             if (MainForm.Rcb4Settings.HomePosition.ContainsKey(servo.DeviceNumber) == false)

@@ -9,8 +9,8 @@ using LanraTro.Rcb4;
 using LanraTro.Rcb4.Ics;
 using Extensions.Collections;
 using Extensions.Converter;
+using ByteConverter = Extensions.Converter.ByteConverter;
 using Extensions.Data;
-using Extensions.Language;
 using StringList = Extensions.Collections.StringList;
 using NameObjectCollection = Extensions.Collections.NameObjectCollection;
 using HexString = Extensions.Data.HexString;
@@ -194,7 +194,7 @@ namespace HeartToHeart4
 			byte[] p1 = Command.Sub(Command.DeviceTypes.Data, Command.DeviceTypes.Ram_Comv, 
 			                             Command.SubstitutionTypes.NotComputationResult, 0, 0x3c, 0, 0, 0x02, 
 			                             ByteConverter.Int16ToByteArray(0x8000));
-			byte[] p2 = Command.CompareJump(918, Command.CalcResultTypes.Lessthan);
+			byte[] p2 = Command.CompareJump(918, Command.CalcResultTypes.LessThan);
 			resultbuff.Clear();
 			resultbuff.AddRange(p0);
 			resultbuff.AddRange(p1);
@@ -226,16 +226,16 @@ namespace HeartToHeart4
 					continue;
 				}
 				switch(p.Port){
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad1:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad2:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad3:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad4:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad5:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad6:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad7:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad8:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad9:
-          case LanraTro.Rcb4.Rcb4.PeripheralPorts.Ad10:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD0:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD1:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD2:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD3:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD4:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD5:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD6:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD7:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD8:
+          case LanraTro.Rcb4.Rcb4.PeripheralPorts.AD9:
           	use_adport = true;
 					break;
 				}
@@ -332,7 +332,7 @@ namespace HeartToHeart4
 				
 				// Servos not in Servo or DcServo mode get 0xFFFF in the RAM address table at
 				// 0x5DE.
-				if(inf.Mode == ServoItem.Modes.Servo || inf.Mode == ServoItem.Modes.DcServo){
+				if(inf.Mode == ServoItem.Modes.Normal || inf.Mode == ServoItem.Modes.Extern){
 					ramadr = inf.RamAddress;
 				}
 				// Frames and Position are reset on every servo item, so the stored records start

@@ -15,6 +15,7 @@ using Extensions;
 using Extensions.Components;
 using Extensions.Collections;
 using Extensions.Converter;
+using ByteConverter = Extensions.Converter.ByteConverter;
 using Rcb4ConfigPanel = LanraTro.Rcb4.Ports.CONFIG;
 using ICS3 = LanraTro.Rcb4.Ics;
 
@@ -465,11 +466,11 @@ namespace HeartToHeart4
 
                 listItem.SubItems.Add(item.DisplayRate.ToString("F4"));
 
-                listItem.Checked = (item.Mode == ICSServo.Modes.Servo);
+                listItem.Checked = (item.Mode == ICSServo.Modes.Normal);
 
                 // Only ServoMotor items get position and trim markers. Items without a marker have
                 // a null Tag, which the rate editor checks for.
-                if (item.Mode == ICSServo.Modes.ServoMotor)
+                if (item.Mode == ICSServo.Modes.Normal)
                 {
                     ServoConfigPanel so = GenerateServoItem(item);
                     ServoConfigPanel st = GenerateTrimItem(item);
@@ -483,17 +484,17 @@ namespace HeartToHeart4
                 {
                     switch (item.Group)
                     {
-                        case ServoItem.Groups.G00:
-                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.G00.ToString()];
+                        case ServoItem.Groups.Body:
+                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.Body.ToString()];
                             break;
-                        case ServoItem.Groups.G01:
-                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.G01.ToString()];
+                        case ServoItem.Groups.Arm:
+                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.Arm.ToString()];
                             break;
-                        case ServoItem.Groups.G02:
-                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.G02.ToString()];
+                        case ServoItem.Groups.Leg:
+                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.Leg.ToString()];
                             break;
-                        case ServoItem.Groups.G03:
-                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.G03.ToString()];
+                        case ServoItem.Groups.Ext:
+                            listItem.Group = sio1ListView.Groups[ServoItem.Groups.Ext.ToString()];
                             break;
                     }
                     SIO1Items.Add(listItem);
@@ -502,17 +503,17 @@ namespace HeartToHeart4
                 {
                     switch (item.Group)
                     {
-                        case ServoItem.Groups.G00:
-                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.G00.ToString()];
+                        case ServoItem.Groups.Body:
+                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.Body.ToString()];
                             break;
-                        case ServoItem.Groups.G01:
-                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.G01.ToString()];
+                        case ServoItem.Groups.Arm:
+                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.Arm.ToString()];
                             break;
-                        case ServoItem.Groups.G02:
-                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.G02.ToString()];
+                        case ServoItem.Groups.Leg:
+                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.Leg.ToString()];
                             break;
-                        case ServoItem.Groups.G03:
-                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.G03.ToString()];
+                        case ServoItem.Groups.Ext:
+                            listItem.Group = sio2ListView.Groups[ServoItem.Groups.Ext.ToString()];
                             break;
                     }
                     SIO2Items.Add(listItem);

@@ -167,7 +167,7 @@ namespace HeartToHeart4
 			{
 				switch (item.Mode)
 				{
-					case ICSServo.Modes.Off:
+					case ICSServo.Modes.Stop:
 						item.Mode = ICSServo.Modes.Free;
 						break;
 
@@ -186,7 +186,7 @@ namespace HeartToHeart4
 				ICSServo.Modes m = item.Mode;
 				if (m == ICSServo.Modes.Free)
 				{
-					item.Mode = ICSServo.Modes.Off;
+					item.Mode = ICSServo.Modes.Stop;
 				}
 			}
 		}
@@ -322,7 +322,7 @@ namespace HeartToHeart4
 			p.Minimum = -500;
 			p.Offset = 7500;
 			// Placing a servo on the picture always switches its mode to On.
-			item.Mode = ICSServo.Modes.On;
+			item.Mode = ICSServo.Modes.Normal;
 
 			Point pt = item.Location;
 			// The stored location is clamped to keep the panel inside positionPanel. The lower
@@ -587,7 +587,7 @@ namespace HeartToHeart4
 		{
 			if (MainForm.Rcb4Settings.ServoConfigParams[e.Item.Text] is ServoItem)
 			{
-				if ((MainForm.Rcb4Settings.ServoConfigParams[e.Item.Text] as ServoItem).Mode == ICSServo.Modes.On)
+				if ((MainForm.Rcb4Settings.ServoConfigParams[e.Item.Text] as ServoItem).Mode == ICSServo.Modes.Normal)
 				{
 					// Servos in On mode are highlighted in the list.
 					e.Item.BackColor = Color.PaleTurquoise;

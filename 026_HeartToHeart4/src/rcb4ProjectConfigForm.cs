@@ -16,7 +16,6 @@ using Extensions.Collections;
 using Extensions.Components;
 using Extensions.Converter;
 using Extensions.Events;
-using Extensions.Text;
 using Flowchart;
 using HeartToHeart4.Dialog;
 using HeartToHeart4.Properties;

@@ -13,7 +13,7 @@ namespace LanraTro.Rcb4
         /// <summary>
         /// Port starts as None so a new entry has no peripheral selected until one is chosen.
         /// </summary>
-        private PeripheralPorts port = PeripheralPorts.None;
+        private Rcb4.PeripheralPorts port = Rcb4.PeripheralPorts.None;
         private Command.CalcResultTypes compareType;
         private int _value;
         /// <summary>
@@ -51,7 +51,7 @@ namespace LanraTro.Rcb4
         /// <summary>
         /// Port
         /// </summary>
-        public PeripheralPorts Port
+        public Rcb4.PeripheralPorts Port
         {
             set { this.port = value; }
             get { return this.port; }

@@ -192,10 +192,10 @@ namespace Flowchart.Activity
                 foreach (string file in FileEx.GetFileList(p, "*.dll"))
                 {
                     //既にオブジェクトに登録されている場合はスルー
-                    if (items.Count > 0 && StringList.PartialMatch(items.AllKeys, file) >= 0)
+                    if (items.Count > 0 && Array.IndexOf(items.AllKeys, Path.GetFileNameWithoutExtension(file)) >= 0)
                     {
-                        // PartialMatch is checked against the registered BaseName keys, not
-                        // against DLL paths, so a file is skipped whenever any key matches it.
+                        // Only a DLL named exactly after a registered BaseName is skipped, so
+                        // e.g. UserCalc.dll is still read after the step Calc.
                         continue;
                     }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using LanraTro.Util;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using LanraTro.Rcb4;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Extensions;
 using Extensions.Collections;
 using Extensions.Converter;
+using ByteConverter = Extensions.Converter.ByteConverter;
 
 namespace LanraTro.Rcb4.Dialogs
 {

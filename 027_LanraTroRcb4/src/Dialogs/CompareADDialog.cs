@@ -167,7 +167,7 @@ namespace LanraTro.Rcb4.Dialogs
                 {
                     if (line.From == activeActivity)
                     {
-                        if (line.ConnectMode == Line.ConnectModes.TrueLine)
+                        if (line.ConnectMode == Line.ConnectModes.True)
                         {
                             selectedActivityName = line.To.Text;
                         }
@@ -395,11 +395,11 @@ namespace LanraTro.Rcb4.Dialogs
                     {
                         if (line.To.Text == this.selectDestBox.Text)
                         {
-                            line.ConnectMode = Line.ConnectModes.TrueLine;
+                            line.ConnectMode = Line.ConnectModes.True;
                         }
                         else
                         {
-                            line.ConnectMode = Line.ConnectModes.FalseLine;
+                            line.ConnectMode = Line.ConnectModes.False;
                         }
                     }
                 }

@@ -152,7 +152,7 @@ namespace LanraTro.Rcb4.Dialogs
 				foreach(Line lineInActivity in this.activeActivity.Lines)
 				{
 					if(lineInActivity.From == this.activeActivity &&
-						lineInActivity.ConnectMode == Line.ConnectModes.Then)
+						lineInActivity.ConnectMode == Line.ConnectModes.True)
 					{
 						saveSelect = lineInActivity.To.Text;
 					}
@@ -348,7 +348,7 @@ namespace LanraTro.Rcb4.Dialogs
 					{
 						if(line.To.Text == this.selectDestBox.Text)
 						{
-							line.ConnectMode = Line.ConnectModes.Then;
+							line.ConnectMode = Line.ConnectModes.True;
 						}
 						else
 						{

@@ -1,6 +1,5 @@
 using System;
 using Extensions.Converter;
-using Extensions.Forms;
 using Flowchart;
 using System.Drawing;
 using System.Windows.Forms;

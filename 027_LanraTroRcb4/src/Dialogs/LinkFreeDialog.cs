@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using LanraTro;
 using LanraTro.Properties;
 using Extensions.Collections;
-using Extensions.ComponentModel;
 using System.Drawing;
 using LanraTro.Rcb4.CustomControls;
 

@@ -85,14 +85,14 @@ namespace LanraTro.Rcb4.Dialogs {
 				foreach (Control c in positionPanel.Controls) {
 					if ((c is ServoConfigPanel) && (c as ServoConfigPanel).Checked) {
 						var info = (c as ServoConfigPanel).ServoData;
-						txList.Bytes = Command.Move(Command.DeviceTypes.Ram, Command.DeviceTypes.Ram, info.RamAddress + 4, info.RamAddress + 6, 0, 0, 2);//目標位置を読む
+						txList.Bytes = Command.Move(Command.DeviceTypes.RAM, Command.DeviceTypes.RAM, info.RamAddress + 4, info.RamAddress + 6, 0, 0, 2);//目標位置を読む
 						statusLabel.Text = "> " + txList.CommaText;
 						if ((Command.Synchronize(rcb4Settings.ComPort, txList.Bytes, ref returnBytes))) {
 							rxList.Bytes = returnBytes;
 							statusLabel.Text += " < " + rxList.CommaText;
 						}
 
-						txList.Bytes = Command.Move(Command.DeviceTypes.Ram, Command.DeviceTypes.Com, info.RamAddress + 4, 0, 0, 0, 2);//値を読む
+						txList.Bytes = Command.Move(Command.DeviceTypes.RAM, Command.DeviceTypes.COM, info.RamAddress + 4, 0, 0, 0, 2);//値を読む
 						statusLabel.Text = "> " + txList.CommaText;
 						if ((Command.Synchronize(rcb4Settings.ComPort, txList.Bytes, ref commandBytes))) {
 							rxList.Bytes = commandBytes;
@@ -498,7 +498,7 @@ namespace LanraTro.Rcb4.Dialogs {
 				foreach (Control c in positionPanel.Controls) {
 					if ((c is ServoConfigPanel) && (c as ServoConfigPanel).Checked) {
 						var info = (c as ServoConfigPanel).ServoData;
-						txList.Bytes = Command.Move(Command.DeviceTypes.Ram, Command.DeviceTypes.Ram, info.RamAddress + 4, info.RamAddress + 6, 0, 0, 2);//目標位置を読む
+						txList.Bytes = Command.Move(Command.DeviceTypes.RAM, Command.DeviceTypes.RAM, info.RamAddress + 4, info.RamAddress + 6, 0, 0, 2);//目標位置を読む
 						statusLabel.Text = "> " + txList.CommaText;
 
 						if ((Command.Synchronize(rcb4Settings.ComPort, txList.Bytes, ref commandBytes))) {
@@ -506,7 +506,7 @@ namespace LanraTro.Rcb4.Dialogs {
 							statusLabel.Text += " < " + rxList.CommaText;
 						}
 
-						txList.Bytes = Command.Move(Command.DeviceTypes.Ram, Command.DeviceTypes.Com, info.RamAddress + 4, 0, 0, 0, 2);//値を読む
+						txList.Bytes = Command.Move(Command.DeviceTypes.RAM, Command.DeviceTypes.COM, info.RamAddress + 4, 0, 0, 0, 2);//値を読む
 						statusLabel.Text = "> " + txList.CommaText;
 
 						if ((Command.Synchronize(rcb4Settings.ComPort, txList.Bytes, ref returnBytes))) {
@@ -681,7 +681,7 @@ namespace LanraTro.Rcb4.Dialogs {
 				if ((c is ServoConfigPanel)) {
 					var info = (c as ServoConfigPanel).ServoData;
 					// Reads the word at RamAddress + 6 for every panel, selected or not.
-					txList.Bytes = Command.Move(Command.DeviceTypes.Ram, Command.DeviceTypes.Com, info.RamAddress + 6, 0, 0, 0, 2);//値を読む
+					txList.Bytes = Command.Move(Command.DeviceTypes.RAM, Command.DeviceTypes.COM, info.RamAddress + 6, 0, 0, 0, 2);//値を読む
 					if ((Command.Synchronize(rcb4Settings.ComPort, txList.Bytes, ref cmd))) {
 						rxList.Bytes = cmd;
 						(c as ServoConfigPanel).Position = ByteConverter.ByteArrayToInt16(new byte[] {cmd[2], cmd[3]});

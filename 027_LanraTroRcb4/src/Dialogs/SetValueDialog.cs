@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using Extensions.Collections;
 using Extensions.Converter;
+using ByteConverter = Extensions.Converter.ByteConverter;
 using System.ComponentModel;
 using System.Windows.Forms;
 

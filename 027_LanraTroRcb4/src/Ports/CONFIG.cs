@@ -67,8 +67,8 @@ namespace LanraTro.Rcb4.Ports
 			{
 				// Byte 0 packs all of the first group of options: bits 0-3 are enable flags, bits
 				// 4-5 the frame time and bits 6-7 the baud rate.
-				if (Command.GetBit(this[0], 0) == 1) return OptEnable.ON;
-				else	return OptEnable.OFF;
+				if (Command.GetBit(this[0], 0) == 1) return OptEnable.Enable;
+				else	return OptEnable.Disable;
 			}
 
 			set
@@ -85,8 +85,8 @@ namespace LanraTro.Rcb4.Ports
 		{
 			get
 			{
-				if (Command.GetBit(this[0], 1) == 1) return OptEnable.ON;
-				else return OptEnable.OFF;
+				if (Command.GetBit(this[0], 1) == 1) return OptEnable.Enable;
+				else return OptEnable.Disable;
 			}
 
 			set
@@ -103,8 +103,8 @@ namespace LanraTro.Rcb4.Ports
 		{
 			get
 			{
-				if (Command.GetBit(this[0], 2) == 1) return OptEnable.ON;
-				else return OptEnable.OFF;
+				if (Command.GetBit(this[0], 2) == 1) return OptEnable.Enable;
+				else return OptEnable.Disable;
 			}
 
 			set
@@ -121,8 +121,8 @@ namespace LanraTro.Rcb4.Ports
 		{
 			get
 			{
-				if (Command.GetBit(this[0], 3) == 1) return OptEnable.ON;
-				else return OptEnable.OFF;
+				if (Command.GetBit(this[0], 3) == 1) return OptEnable.Enable;
+				else return OptEnable.Disable;
 			}
 			set
 			{
@@ -372,8 +372,8 @@ namespace LanraTro.Rcb4.Ports
 		{
 			get
 			{
-				if (Command.GetBit(this[1], 7) == 1) return OptEnable.ON;
-				else	return OptEnable.OFF;
+				if (Command.GetBit(this[1], 7) == 1) return OptEnable.Enable;
+				else	return OptEnable.Disable;
 			}
 			set
 			{
@@ -387,8 +387,8 @@ namespace LanraTro.Rcb4.Ports
 		/// </summary>
 		public enum OptEnable
 		{
-			OFF = 0,
-			ON = 1,
+			Disable = 0,
+			Enable = 1,
 		}
 
 		public enum OptFrameTime:byte
