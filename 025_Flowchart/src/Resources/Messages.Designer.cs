@@ -138,7 +138,7 @@ namespace Flowchart.Resources {
         }
         
         /// <summary>
-        ///   「比較・判定」 に類似しているローカライズされた文字列を検索します。
+        ///   「Compare」 (the Group that the compare steps return) に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string GroupCompare {
             get {
