@@ -126,7 +126,7 @@ namespace CompareButton
                             // the step runs again.
                             foreach (Flowchart.Line line in base.Lines)
                             {
-                                if ((line.ConnectMode == Flowchart.Line.ConnectModes.Primary) && (line.From == this))
+                                if ((line.ConnectMode == Flowchart.Line.ConnectModes.True) && (line.From == this))
                                 {
                                     nextActivity = line.To;
                                     break;
@@ -137,7 +137,7 @@ namespace CompareButton
                         {
                             foreach (Flowchart.Line line2 in base.Lines)
                             {
-                                if ((line2.ConnectMode == Flowchart.Line.ConnectModes.Secondary) && (line2.From == this))
+                                if ((line2.ConnectMode == Flowchart.Line.ConnectModes.False) && (line2.From == this))
                                 {
                                     nextActivity = line2.To;
                                     break;

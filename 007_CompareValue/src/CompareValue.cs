@@ -208,7 +208,7 @@ namespace CompareValue
                             //branch yes
                             foreach (Line line in Lines)
                             {
-                                if (line.ConnectMode == Line.ConnectModes.Yes &&
+                                if (line.ConnectMode == Line.ConnectModes.True &&
                                     line.From == this)
                                 {
                                     next = line.To;
@@ -221,7 +221,7 @@ namespace CompareValue
                             //branch no
                             foreach (Line line in Lines)
                             {
-                                if (line.ConnectMode == Line.ConnectModes.No &&
+                                if (line.ConnectMode == Line.ConnectModes.False &&
                                     line.From == this)
                                 {
                                     next = line.To;

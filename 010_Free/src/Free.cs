@@ -70,9 +70,9 @@ namespace Free
                     // The port's read timeout is shared, so the old value is kept and put back on
                     // both the failure and success paths.
                     int t = port.ReadTimeout;
-                    // Reply wait scales with message[3]: one frame period per unit plus five spare
-                    // frames, e.g. Frame 10 and message[3] 3 give 80.
-                    int interval = r.Config.Frame * (message[3] + 5);
+                    // Reply wait scales with the frame count in message[7]: one frame period per unit
+                    // plus five spare frames, e.g. Frame 10 and message[7] 3 give 80.
+                    int interval = r.Config.Frame * (message[7] + 5);
                     port.ReadTimeout = interval;
                     byte[] packet = new byte[8];
                     if (Command.WaitResponse(port, ref packet) == false)

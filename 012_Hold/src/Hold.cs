@@ -63,9 +63,9 @@ namespace Hold
 				{
 					int timeout = rcPort.ReadTimeout;
 					int frame = rcb4.Config.Frame;
-					// Wait budget is one frame period per count in byte 3 plus five spare, e.g.
-					// frame 10 and list[3] = 20 gives 10 * 25 = 250.
-					rcPort.ReadTimeout = frame * (list[3] + 5);
+					// Wait budget is one frame period per count in byte 7 plus five spare, e.g.
+					// frame 10 and list[7] = 20 gives 10 * 25 = 250.
+					rcPort.ReadTimeout = frame * (list[7] + 5);
 					byte[] wbuf = new byte[8];
 					bool ret = LanraTro.Rcb4.Command.WaitResponse(rcPort, ref wbuf);
 					// Restore the port's own timeout so later activities on the shared port are

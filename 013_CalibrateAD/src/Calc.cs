@@ -116,18 +116,17 @@ namespace CalibrateAD
             foreach (string code in this.ProgramCode)
                 Dialog.ProgramCode.Add(code);
 
-            // The stored code is replaced only on OK; a cancelled dialog leaves the previous
-            // command untouched.
+            // The stored code and comment are replaced only on OK; a cancelled dialog leaves the
+            // previous ones untouched.
             if (Dialog.ShowDialog() == DialogResult.OK)
             {
                 this.ProgramCode.Clear();
                 foreach (string s in Dialog.ProgramCode)
                     this.ProgramCode.Add(s);
+                this.Hint = Dialog.Hint;
             }
 
-            // The comment is copied even when the dialog is cancelled, and OK is always returned
-            // to the caller.
-            this.Hint = Dialog.Hint;
+            // OK is always returned to the caller.
             return DialogResult.OK;
         }
         #endregion

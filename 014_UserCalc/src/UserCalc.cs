@@ -59,12 +59,11 @@ namespace UserCalc
             for (int i = 0; i < ProgramCode.Count; i++)
             {
                 packet.CommaText = (string)ProgramCode[i];
-                // The final command, when its packet holds 9 bytes, gets a 5-byte reply buffer
-                // instead of 4, so the reply length expected for that command follows its packet
-                // size.
-                if (i == ProgramCode.Count - 1 && packet.Count == 9)
+                // The final command is the calculation, whose reply holds 3 bytes plus the data
+                // size at byte 8; the commands before it get a 4-byte reply.
+                if (i == ProgramCode.Count - 1)
                 {
-                    rBuf = new byte[5];
+                    rBuf = new byte[3 + packet[8]];
                 }
 
                 // Stops at the first command that gets no reply, so later commands are not sent
@@ -91,8 +90,7 @@ namespace UserCalc
             {
                 dialog.ProgramCode.Add(item);
             }
-            // ProgramCode is replaced only on OK; on cancel the stored commands stay as they were,
-            // though Hint is still taken from the dialog.
+            // ProgramCode and Hint are replaced only on OK; on cancel they stay as they were.
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 ProgramCode.Clear();
@@ -100,8 +98,8 @@ namespace UserCalc
                 {
                     ProgramCode.Add(item);
                 }
+                this.Hint = dialog.Hint;
             }
-            this.Hint = dialog.Hint;
 
             return DialogResult.OK;
         }

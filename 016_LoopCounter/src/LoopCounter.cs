@@ -81,14 +81,14 @@ namespace LoopCounter
                         Start.Bytes = Command.MoveRamToCom(address, 0x01);
                         if (Command.Synchronize(com, Start.Bytes, ref rData))
                         {
-                            // A zero counter byte in the reply takes the branch I; any other value
-                            // takes branch II. If no outgoing line of that mode exists, result
+                            // A zero counter byte in the reply takes the True branch; any other value
+                            // takes the False branch. If no outgoing line of that mode exists, result
                             // stays this step.
                             if (rData[2] == 0x00)
                             {
                                 foreach (Line line in Lines)
                                 {
-                                    if (line.ConnectMode == Line.ConnectModes.I && line.From == this)
+                                    if (line.ConnectMode == Line.ConnectModes.True && line.From == this)
                                     {
                                         result = line.To;
                                         break;
@@ -99,7 +99,7 @@ namespace LoopCounter
                             {
                                 foreach (Line line in Lines)
                                 {
-                                    if (line.ConnectMode == Line.ConnectModes.II && line.From == this)
+                                    if (line.ConnectMode == Line.ConnectModes.False && line.From == this)
                                     {
                                         result = line.To;
                                         break;

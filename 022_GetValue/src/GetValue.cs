@@ -9,7 +9,6 @@ using LanraTro.Rcb4;
 using System.IO.Ports;
 using Extensions.Collections;
 using LanraTro.Rcb4.Dialogs;
-using LanraTro.Rcb4.Exceptions;
 
 namespace GetValue
 {
@@ -57,6 +56,9 @@ namespace GetValue
 			{
 				ByteList bl = new ByteList();
 				bl.CommaText = (string) ProgramCode[0];
+				// A read to COM (destination 0) replies with its data plus 3 bytes; a copy within RAM
+				// with a 4-byte ack.
+				ack = new byte[ ( bl[3] | bl[4] | bl[5] ) == 0 ? 3 + bl[8] : 4 ];
 				// Only reply bytes 2 and 3 are shown, and only when Synchronize reports success.
 				if ( Command.Synchronize( com, bl.Bytes, ref ack ) )	MessageBox.Show( string.Format( "{0:X2} {1:X2}", ack[2], ack[3] ),"SetValue",MessageBoxButtons.OK );
 			}
@@ -67,7 +69,7 @@ namespace GetValue
 
 		public DialogResult	ShowDialog()
 		{
-			SetValueDialog	f	=	new SetValueDialog();
+			GetValueDialog	f	=	new GetValueDialog();
 
 			f.Rcb4Settings		=	MyCanvas.DataPack as Rcb4;
 	

@@ -62,7 +62,7 @@ namespace CompareTimer
                     // Take the comparison code from the second line before commands.Bytes is
                     // overwritten by the read request.
                     byte cmp = commands[5];
-                    commands.Bytes = Command.Move(Command.DeviceTypes.bb, Command.DeviceTypes.cc, TimerId, 0, 0x00, 0, 0x02);
+                    commands.Bytes = Command.MoveRamToCom(TimerId, 2);
                     if (Command.Synchronize(sp, commands.Bytes, ref returnCode1))
                     {
                         // The reply is five bytes, and bytes 2 and 3 hold the timer's current
@@ -98,7 +98,7 @@ namespace CompareTimer
                             // stays this activity.
                             foreach (Flowchart.Line line in base.Lines)
                             {
-                                if (line.ConnectMode == Line.ConnectModes.Yes && line.From == this)
+                                if (line.ConnectMode == Line.ConnectModes.True && line.From == this)
                                 {
                                     tmp = line.To;
                                     break;
@@ -111,7 +111,7 @@ namespace CompareTimer
                             // stays this activity.
                             foreach (Flowchart.Line line in base.Lines)
                             {
-                                if (line.ConnectMode == Line.ConnectModes.No && line.From == this)
+                                if (line.ConnectMode == Line.ConnectModes.False && line.From == this)
                                 {
                                     tmp = line.To;
                                     break;

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
@@ -13,6 +14,12 @@ namespace HeartToHeart4
         /// アプリケーションの多重起動を防ぐミューテックスです。
         /// </summary>
         static Mutex mutexObject;
+
+        /// <summary>
+        /// Mono shares a named mutex only inside one process, so a lock held on a file in the
+        /// temporary folder for the whole session also refuses a second copy.
+        /// </summary>
+        static FileStream lockFile;
 
         /// <summary>
         /// アプリケーションのメイン エントリ ポイントです。
@@ -45,7 +52,7 @@ namespace HeartToHeart4
 
             // A zero timeout tests ownership without blocking; only the first copy gets true and
             // opens the window.
-            if (mutexObject.WaitOne(0, false))
+            if (mutexObject.WaitOne(0, false) && LockSession())
             {
                 Application.Run(new MainForm(args));
                 // Released only after the main window closes, so the lock is held for the whole
@@ -58,6 +65,20 @@ namespace HeartToHeart4
             }
 
             mutexObject.Close();
+        }
+
+        static bool LockSession()
+        {
+            try
+            {
+                lockFile = new FileStream(Path.Combine(Path.GetTempPath(), Path.GetFileName(strAppConstName) + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                lockFile.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
     }
 }

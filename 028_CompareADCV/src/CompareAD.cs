@@ -20,17 +20,6 @@ namespace CompareADCV
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 
-		/// <summary>
-		/// 使用中のリソースをすべてクリーンアップします。
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			if(disposing && (components != null)) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		#region Windows フォーム デザイナで生成されたコード 
 
 		/// <summary>
@@ -94,7 +83,9 @@ namespace CompareADCV
 			foreach(string str in ProgramCode) {
 				ByteList coms = new ByteList();
 				coms.CommaText = str;
-				if(LanraTro.Rcb4.Command.Synchronize(MyCanvas.Rcb4Settings.ComPort, coms.Bytes, ref flg)) {
+				// The ADD and SUB lines reply with their 2-byte result, the others with a 4-byte ack.
+				flg = new byte[coms[1] == 0x06 || coms[1] == 0x07 ? 5 : 4];
+				if(LanraTro.Rcb4.Command.Synchronize((MyCanvas.DataPack as Rcb4).ComPort, coms.Bytes, ref flg)) {
 					// The 200 ms pause follows only a command that Synchronize reports as
 					// successful; a failed send moves on to the next string at once.
 					Thread.Sleep(200);
@@ -110,12 +101,12 @@ namespace CompareADCV
 		public DialogResult ShowDialog()
 		{
 			CompareADDialog d = new CompareADDialog();
-			d.ComPort = this.MyCanvas.Rcb4Settings.ComPort;
+			d.Rcb4Settings = this.MyCanvas.DataPack as Rcb4;
 			d.ActiveActivity = this;
 
-			// The dialog is seeded only when exactly two commands are stored; any other count
+			// The dialog is seeded only with the five commands it writes; any other count
 			// opens it empty.
-			if(ProgramCode.Count == 2) {
+			if(ProgramCode.Count == 5) {
 				foreach(string com in ProgramCode) {
 					d.ProgramCode.Add(com);
 				}
@@ -129,6 +120,7 @@ namespace CompareADCV
 				foreach(string com in d.ProgramCode) {
 					ProgramCode.Add(com);
 				}
+				Hint = d.Hint;
 			}
 			return res;
 		}
