@@ -1,0 +1,163 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Extensions.Collections;
+using Extensions.Converter;
+using LanraTro.Rcb4;
+using LanraTro.Rcb4.Dialogs;
+using LanraTro.Rcb4.Ics;
+using Xunit;
+
+/// <summary>The dialogs of the servo parameter, PIO, sound, return, anchor and timer steps.</summary>
+public class StepDialogTestsB
+{
+	private static void OnUiThread(Action body)
+	{
+		Exception failure = null;
+		Thread ui = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.Start();
+		ui.Join();
+		if (failure != null) throw new Exception(failure.Message, failure);
+	}
+
+	private static T Field<T>(object o, string name)
+	{
+		return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+	}
+
+	/// <summary>Opens the dialog, lets set change its controls, presses OK and closes it.</summary>
+	private static void PressOk(Form dialog, Action set)
+	{
+		dialog.Show();
+		Application.DoEvents();
+		set();
+		Field<Button>(dialog, "OKButton").PerformClick();
+		dialog.Close();
+	}
+
+	private static string Line(byte[] bytes)
+	{
+		return new ByteList(bytes).CommaText;
+	}
+
+	[Fact]
+	public void ServoParameterAndSoundWriteTheDeviceSlotAndReopenWithIt()
+	{
+		Rcb4 project = new Rcb4();
+		ServoItem servo = project.GetServoData("Servo03"), sound = project.GetServoData("Servo05");
+		servo.Mode = ICSBase.Modes.Normal;
+		sound.Mode = ICSBase.Modes.Extern;
+		OnUiThread(() =>
+		{
+			SetServoParamsDialog param = new SetServoParamsDialog { Rcb4Settings = project };
+			PressOk(param, () =>
+			{
+				Field<ComboBox>(param, "servoSelectBox").SelectedItem = servo;
+				Field<ComboBox>(param, "modeSelectBox").SelectedIndex = 1;
+				Field<NumericUpDown>(param, "valueUpDown").Value = 60;
+			});
+			Assert.Equal(new[] { Line(Command.MoveComToDevice(11, 3, new byte[] { 60 })) }, param.ProgramCode.ToStringArray());
+			// Reopened, the stored line comes back; a value of 0 is refused and keeps it.
+			SetServoParamsDialog again = new SetServoParamsDialog { Rcb4Settings = project };
+			again.ProgramCode.Add(param.ProgramCode[0]);
+			PressOk(again, () => Field<NumericUpDown>(again, "valueUpDown").Value = 0);
+			Assert.Equal(param.ProgramCode.ToStringArray(), again.ProgramCode.ToStringArray());
+			Assert.Equal("Servo03 Speed mode = 60", again.Hint);
+
+			PlaySoundDialog play = new PlaySoundDialog { Rcb4Settings = project };
+			PressOk(play, () =>
+			{
+				Field<ComboBox>(play, "deviceSelectBox").SelectedItem = sound;
+				Field<NumericUpDown>(play, "trackUpDown").Value = 300;
+				Field<NumericUpDown>(play, "volumeUpDown").Value = 100;
+			});
+			Assert.Equal(new[] { Line(Command.MoveComToDevice(10, 5, new byte[] { 100 })), Line(Command.MoveComToDevice(4, 5, new byte[] { 0x2C, 0x01 })) },
+				play.ProgramCode.ToStringArray());
+			PlaySoundDialog replay = new PlaySoundDialog { Rcb4Settings = project };
+			replay.ProgramCode.AddRange(play.ProgramCode);
+			PressOk(replay, () => { });
+			Assert.Equal(play.ProgramCode.ToStringArray(), replay.ProgramCode.ToStringArray());
+			Assert.Equal("Servo05: Track 300, Volume 100", replay.Hint);
+		});
+	}
+
+	[Fact]
+	public void CompareTimerStoresTheTimerSubAndTheCompareJump()
+	{
+		Rcb4 project = new Rcb4();
+		OnUiThread(() =>
+		{
+			CompareTimerDialog dialog = new CompareTimerDialog { Rcb4Settings = project };
+			PressOk(dialog, () =>
+			{
+				Field<ComboBox>(dialog, "timerSelectBox").SelectedIndex = 2;
+				Field<ComboBox>(dialog, "compSelectBox").SelectedItem = ">=";
+				Field<NumericUpDown>(dialog, "timeUpDown").Value = 2.5M;
+			});
+			ByteList sub = new ByteList(), jump = new ByteList();
+			sub.CommaText = dialog.ProgramCode[0];
+			jump.CommaText = dialog.ProgramCode[1];
+			// What the step's Run reads: SUB at [1], timer 0x40 at [3..5], 25 tenths at [6..7], >= at [5].
+			Assert.Equal(new[] { 9, 7, 0x40, 25 }, new[] { sub.Count, sub[1], sub[3, 3].ByteArrayToInt(), sub[6, 2].ByteArrayToInt() });
+			Assert.Equal(new[] { 7, 11, 15 }, new[] { jump.Count, jump[1], jump[5] });
+			CompareTimerDialog again = new CompareTimerDialog { Rcb4Settings = project };
+			again.ProgramCode.AddRange(dialog.ProgramCode);
+			PressOk(again, () => { });
+			Assert.Equal(dialog.ProgramCode.ToStringArray(), again.ProgramCode.ToStringArray());
+			Assert.Equal("Timer2 >= " + 2.5M.ToString(), again.Hint);
+		});
+	}
+
+	[Fact]
+	public void PioConfigWritesTheDirectionsIntoThePioPortOnOkOnly()
+	{
+		Rcb4 project = new Rcb4();
+		project.PioPort.Bytes = new byte[] { 0x01, 0x00 };
+		OnUiThread(() =>
+		{
+			PioConfigDialog cancelled = new PioConfigDialog { Rcb4Settings = project };
+			cancelled.Show();
+			Application.DoEvents();
+			Field<CheckBox[]>(cancelled, "pioCheckBoxes")[5].Checked = true;
+			Field<Button>(cancelled, "cancelButton").PerformClick();
+			cancelled.Close();
+			Assert.Equal(new byte[] { 0x01, 0x00 }, project.PioPort.Bytes);
+
+			PioConfigDialog dialog = new PioConfigDialog { Rcb4Settings = project };
+			PressOk(dialog, () =>
+			{
+				CheckBox[] pins = Field<CheckBox[]>(dialog, "pioCheckBoxes");
+				Assert.True(pins[0].Checked);
+				pins[0].Checked = false;
+				pins[1].Checked = pins[9].Checked = true;
+			});
+			Assert.Equal(new byte[] { 0x02, 0x02 }, project.PioPort.Bytes);
+			Assert.Equal("-2-------0", dialog.Hint);
+		});
+	}
+
+	[Fact]
+	public void AnchorTakesTheTrimmedNameAndRetClosesAsOkWhenTheExitButtonMeansOk()
+	{
+		Rcb4 project = new Rcb4();
+		OnUiThread(() =>
+		{
+			AnchorDialog anchor = new AnchorDialog { Rcb4Settings = project, AnchorName = "Old" };
+			PressOk(anchor, () =>
+			{
+				Assert.Equal("Old", Field<TextBox>(anchor, "nameTextBox").Text);
+				Field<TextBox>(anchor, "nameTextBox").Text = " Loop1 ";
+			});
+			Assert.Equal("Loop1", anchor.AnchorName);
+
+			project.UseExitButtonAsOkButton = true;
+			RetDialog ret = new RetDialog { Rcb4Settings = project };
+			ret.Show();
+			Application.DoEvents();
+			ret.Close();
+			Assert.Equal(DialogResult.OK, ret.DialogResult);
+		});
+	}
+}
