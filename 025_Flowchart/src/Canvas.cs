@@ -136,6 +136,7 @@ namespace Flowchart
         private EventHandler<TMessageEventArgs> messageEvent;
         private EventHandler<TSelectObjectEventArgs> selectObjectEvent;
         private Point canvasMouseDownPoint = Point.Empty;
+        private bool dragged = false;
         private bool drawSelectBox;
         private Color selectedColor = Color.DarkGray;
         private Color focusedColor = Color.DarkGray;
@@ -657,6 +658,7 @@ namespace Flowchart
                         // Lines store their end points in Path separately from the AnchorPoints,
                         // so the ends attached to moved activities have to be set again here.
                         MoveSelectedLines();
+                        dragged = true;
                     }
                     ChangeCursor();
                     break;
@@ -808,7 +810,10 @@ namespace Flowchart
                                 // still repaints afterwards.
                                 try
                                 {
-                                    (ctrl as IActivity).ShowDialog();
+                                    if ((ctrl as IActivity).ShowDialog() == DialogResult.OK)
+                                    {
+                                        Backup();
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
@@ -1315,12 +1320,13 @@ namespace Flowchart
             rubberRectangle = Rectangle.Empty;
             drawFlag = false;
             mouseDownPoint = Point.Empty;
-            // A snapshot is only taken when a press started a drag or resize. Plain clicks and
-            // rubber-band selection add no undo entry.
-            if (dragMode != DragModes.NoDrag)
+            // A snapshot is only taken when a press started a drag or resize that moved. Plain
+            // clicks and rubber-band selection add no undo entry.
+            if (dragMode != DragModes.NoDrag && dragged)
             {
                 Backup();
             }
+            dragged = false;
             dragMode = DragModes.NoDrag;
             canvasMouseDownPoint = Point.Empty;
             ChangeCursor();
@@ -2395,6 +2401,8 @@ namespace Flowchart
                         c.Name = (c as IActivity).BaseName +
                             (activities.Count + 1).ToString();
                         c.Text = activity.Text;
+                        // The copied code replaces what the step's constructor wrote.
+                        c.ProgramCode.Clear();
                         (c.ProgramCode as ArrayList).AddRange(
                             activity.ProgramCode.ToStringArray());
                         c.Hint = activity.Hint;
@@ -3823,6 +3831,28 @@ namespace Flowchart
             // A size of 0 turns the undo history off completely. No snapshot is taken, and Undo
             // and Redo only beep.
             if (undoBufferSize == 0) { return; }
+            Dictionary<Guid, object> backup = Snapshot();
+            // A new snapshot taken after one or more Undo calls drops every entry from undoIndex
+            // onward. After that, the undone states can no longer be reached by Redo.
+            if (undoBufferList.Count > undoIndex)
+            {
+                undoBufferList.RemoveRange(undoIndex, undoBufferList.Count - undoIndex);
+            }
+            undoBufferList.Add(backup);
+            // Once the list is over UndoBufferSize, the oldest snapshot is dropped. With the
+            // default of 16, a 17th Backup removes entry 0, so undoIndex stays at 16.
+            if (undoBufferList.Count > undoBufferSize)
+            {
+                undoBufferList.RemoveAt(0);
+            }
+            // undoIndex always ends equal to the list length, which points just past the newest
+            // snapshot that Undo and Redo count from.
+            undoIndex = undoBufferList.Count;
+        }
+
+        /// <summary>当該コントロール群の複製</summary>
+        private Dictionary<Guid, object> Snapshot()
+        {
             Dictionary<Guid, object> backup = new Dictionary<Guid, object>();
             // Each snapshot holds fresh clones built from the registered templates, keeping the
             // original GUIDs. This lets lines be rewired below by GUID lookup inside the same
@@ -3846,6 +3876,8 @@ namespace Flowchart
                 newActivity.MotionFlag = activity.MotionFlag;
                 newActivity.Name = activity.Name;
                 newActivity.Text = activity.Text;
+                newActivity.Hint = activity.Hint;
+                newActivity.ProgramCode.Clear();
                 (newActivity.ProgramCode as ArrayList).AddRange(
                     activity.ProgramCode.ToStringArray());
                 newActivity.InhibitRefresh = false;
@@ -3864,29 +3896,15 @@ namespace Flowchart
                 newLine.GUID = line.GUID;
                 backup.Add(newLine.GUID, newLine);
             }
-            // A new snapshot taken after one or more Undo calls drops every entry from undoIndex
-            // onward. After that, the undone states can no longer be reached by Redo.
-            if (undoBufferList.Count > undoIndex)
-            {
-                undoBufferList.RemoveRange(undoIndex, undoBufferList.Count - undoIndex);
-            }
-            undoBufferList.Add(backup);
-            // Once the list is over UndoBufferSize, the oldest snapshot is dropped. With the
-            // default of 16, a 17th Backup removes entry 0, so undoIndex stays at 16.
-            if (undoBufferList.Count > undoBufferSize)
-            {
-                undoBufferList.RemoveAt(0);
-            }
-            // undoIndex always ends equal to the list length, which points just past the newest
-            // snapshot that Undo and Redo count from.
-            undoIndex = undoBufferList.Count;
+            return backup;
         }
 
         /// <summary>当該コントロール群をスタックから座標を復元する</summary>
         private void Restore(int trackBackPoint)
         {
             // The activity and line objects stored in the snapshot become the live objects on the
-            // canvas.
+            // canvas; the snapshot is then given a copy of them (at the end), so that later edits
+            // leave it as it was.
             Dictionary<Guid, object> restoreData =
                 undoBufferList[trackBackPoint - 1];
             activities.Clear();
@@ -3924,6 +3942,7 @@ namespace Flowchart
                     lines.Add(line.GUID.ToString(), line);
                 }
             }
+            undoBufferList[trackBackPoint - 1] = Snapshot();
         }
 
         /// <summary>アンドゥ</summary>

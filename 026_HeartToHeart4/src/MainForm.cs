@@ -1,9 +1,11 @@
 #region Using Directives
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -23,7 +25,7 @@ namespace HeartToHeart4
 	/// The main window. The other windows reach the shared settings, the serial port, the project
 	/// and the docked windows through its static members.
 	/// </summary>
-	public class MainForm : Form
+	public partial class MainForm : Form
 	{
 		#region Static members read by the other windows
 
@@ -78,6 +80,9 @@ namespace HeartToHeart4
 		private readonly DockPanel dockPanel = new DockPanel();
 		private readonly ToolBoxForm toolBoxWindow;
 		private readonly KrcCommanderForm krcCommanderWindow;
+		/// <summary>The project config window; the View menu offers it once a project is made or opened.</summary>
+		private readonly Rcb4ProjectConfigForm projectConfigWindow;
+		private readonly ToolStripMenuItem projectConfigMenuItem = new ToolStripMenuItem();
 		/// <summary>The project file, null while the project has never been saved.</summary>
 		private string projectFile;
 
@@ -112,6 +117,10 @@ namespace HeartToHeart4
 
 			toolBoxWindow = new ToolBoxForm();
 			krcCommanderWindow = new KrcCommanderForm();
+			projectConfigWindow = new Rcb4ProjectConfigForm();
+			projectConfigWindow.ShowHint = DockState.Document;
+			// Sync ends there when the board stops answering.
+			projectConfigWindow.SyncChenged += (s, e) => Rcb4Settings.IsSynchronize = e.Checked;
 
 			Text = SystemEnv.AssemblyTitle;
 			Icon = Resources.HTH4icon;
@@ -123,6 +132,7 @@ namespace HeartToHeart4
 			StatusStrip statusStrip = new StatusStrip();
 			statusStrip.Items.Add(StatusLabel);
 			Controls.Add(statusStrip);
+			Controls.Add(CreateConnectionBar());
 			Controls.Add(CreateMenu());
 
 			MessageWindow.Show(dockPanel, DockState.DockBottom);
@@ -134,6 +144,7 @@ namespace HeartToHeart4
 
 			RestorePlacement();
 			OpenComPort();
+			ShowConnection();
 		}
 
 		private MenuStrip CreateMenu()
@@ -144,6 +155,7 @@ namespace HeartToHeart4
 			file.DropDownItems.Add(new ToolStripMenuItem("&Open project...", Resources.openHS, (s, e) => OpenProject(), Keys.Control | Keys.O));
 			file.DropDownItems.Add(new ToolStripMenuItem("&Save project", Resources.saveHS, (s, e) => SaveProject(false), Keys.Control | Keys.S));
 			file.DropDownItems.Add(new ToolStripMenuItem("Save project &as...", null, (s, e) => SaveProject(true)));
+			file.DropDownItems.AddRange(CreateFlowchartFileItems());
 			file.DropDownItems.Add(new ToolStripSeparator());
 			file.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
 
@@ -154,6 +166,10 @@ namespace HeartToHeart4
 				DockContent content = window;
 				view.DropDownItems.Add(new ToolStripMenuItem(content.DockHandler.TabText, null, (s, e) => content.Show(dockPanel)));
 			}
+			projectConfigMenuItem.Text = projectConfigWindow.DockHandler.TabText;
+			projectConfigMenuItem.Enabled = false;
+			projectConfigMenuItem.Click += (s, e) => ShowProjectConfig();
+			view.DropDownItems.Add(projectConfigMenuItem);
 
 			ToolStripMenuItem help = new ToolStripMenuItem("&Help");
 			help.DropDownItems.Add(new ToolStripMenuItem(string.Format(Resources.DialogTitleAboutBox, SystemEnv.AssemblyTitle), null, (s, e) =>
@@ -162,7 +178,7 @@ namespace HeartToHeart4
 					about.ShowDialog(this);
 			}));
 
-			menu.Items.AddRange(new ToolStripItem[] { file, view, help });
+			menu.Items.AddRange(new ToolStripItem[] { file, CreateEditMenu(), CreateRunMenu(), view, help });
 			MainMenuStrip = menu;
 			return menu;
 		}
@@ -247,6 +263,8 @@ namespace HeartToHeart4
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);
+			if (!e.Cancel && !ConfirmSaveFlowcharts())
+				e.Cancel = true;
 			if (!e.Cancel && !ConfirmSaveProject(Resources.ConfirmSaveProjectWithClosing))
 				e.Cancel = true;
 		}
@@ -258,6 +276,85 @@ namespace HeartToHeart4
 			if (ComPort.IsOpen)
 				ComPort.Close();
 			base.OnFormClosed(e);
+		}
+
+		#endregion
+
+		#region Connection
+
+		private readonly ToolStripComboBox portBox = new ToolStripComboBox();
+		private readonly ToolStripComboBox baudBox = new ToolStripComboBox();
+		private readonly ToolStripButton connectButton = new ToolStripButton();
+		/// <summary>The port names of portBox's entries, in the same order.</summary>
+		private readonly List<string> portNames = new List<string>();
+		/// <summary>The rates of baudBox's entries (BR_SlowSpeed, BR_NormalSpeed, BR_HighSpeed).</summary>
+		private static readonly int[] baudRates = { 115200, 625000, 1250000 };
+
+		/// <summary>The port picker, the baud-rate choice and the connect / disconnect button.</summary>
+		private ToolStrip CreateConnectionBar()
+		{
+			portBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			portBox.AutoSize = false;
+			portBox.Width = 240;
+			portBox.ToolTipText = Resources.ComPortOpen;
+			// Listed again on each drop-down: ports come and go while the program runs.
+			portBox.DropDown += (s, e) => ListPorts();
+			baudBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			baudBox.Items.AddRange(new object[] { Resources.BR_SlowSpeed, Resources.BR_NormalSpeed, Resources.BR_HighSpeed });
+			baudBox.SelectedIndex = Math.Max(0, Array.IndexOf(baudRates, SystemEnv.ComBaudRate));
+			connectButton.Click += (s, e) => { if (ComPort.IsOpen) Disconnect(); else Connect(); };
+			ListPorts();
+			ShowConnection();
+			// Added after construction: Mono draws no text for items given to the ToolStrip constructor.
+			ToolStrip bar = new ToolStrip();
+			bar.Items.AddRange(new ToolStripItem[] { portBox, baudBox, connectButton });
+			return bar;
+		}
+
+		/// <summary>Fills the port picker from the device tree, the open or last used port selected.</summary>
+		private void ListPorts()
+		{
+			// A stable sort by name length on the device list's own order, so COM9 precedes COM10.
+			// (ComComparer reads the number after "COM" and fails on names such as /dev/ttyUSB0.)
+			System.Collections.IComparer byLength = new StrlenComparer();
+			portNames.Clear();
+			portBox.Items.Clear();
+			foreach (KeyValuePair<string, string> device in new ManagedDevices().GetComportDeviceNames().OrderBy(d => d.Value, Comparer<string>.Create(byLength.Compare)))
+			{
+				portNames.Add(device.Value);
+				portBox.Items.Add(device.Key);
+			}
+			// The first port when the last used one is not listed (none: -1).
+			portBox.SelectedIndex = Math.Min(portNames.Count - 1, Math.Max(0, portNames.IndexOf(ComPort.IsOpen ? ComPort.PortName : SystemEnv.ComPortName)));
+		}
+
+		/// <summary>Opens the chosen port at the chosen rate and keeps both in the settings.</summary>
+		private void Connect()
+		{
+			if (portBox.SelectedIndex < 0)
+			{
+				MessageBox.Show(Resources.DeviceNotFound, Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			SystemEnv.ComPortName = portNames[portBox.SelectedIndex];
+			SystemEnv.ComBaudRate = baudRates[baudBox.SelectedIndex];
+			OpenComPort();
+			ShowConnection();
+		}
+
+		private void Disconnect()
+		{
+			MessageWindow.ShowInfo(Resources.ComPortClosing + " " + ComPort.PortName);
+			ComPort.Close();
+			ShowConnection();
+		}
+
+		/// <summary>The button offers what can be done next; port and rate are fixed while connected.</summary>
+		private void ShowConnection()
+		{
+			connectButton.Text = ComPort.IsOpen ? Resources.Disconnect : Resources.Connect;
+			connectButton.ToolTipText = ComPort.IsOpen ? Resources.ComPortClose : Resources.ComPortOpen;
+			portBox.Enabled = baudBox.Enabled = !ComPort.IsOpen;
 		}
 
 		#endregion
@@ -284,6 +381,9 @@ namespace HeartToHeart4
 		{
 			project.ComPort = ComPort;
 			Rcb4Settings = project;
+			foreach (FlowchartForm document in Flowcharts)
+				document.Canvas.DataPack = project;
+			ShowMotions();
 			projectFile = file;
 			Text = file == null ? SystemEnv.AssemblyTitle : SystemEnv.AssemblyTitle + " - " + Path.GetFileNameWithoutExtension(file);
 		}
@@ -291,7 +391,18 @@ namespace HeartToHeart4
 		private void NewProject()
 		{
 			if (ConfirmSaveProject(Resources.ConfirmSaveProject))
+			{
 				SetProject(new Rcb4(), null);
+				ShowProjectConfig();
+			}
+		}
+
+		/// <summary>Shows the project config window with the current project.</summary>
+		private void ShowProjectConfig()
+		{
+			projectConfigMenuItem.Enabled = true;
+			projectConfigWindow.Show(dockPanel);
+			projectConfigWindow.ReloadProject();
 		}
 
 		private void OpenProject()
@@ -309,6 +420,7 @@ namespace HeartToHeart4
 				{
 					SetProject(Rcb4.Load(dialog.FileName), dialog.FileName);
 					MessageWindow.ShowInfo(Resources.FileLoaded + " " + dialog.FileName);
+					ShowProjectConfig();
 				}
 				catch (Exception ex)
 				{

@@ -278,10 +278,11 @@ namespace HeartToHeart4
         private void messageListView_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             // Row shading follows the current index, so rows re-stripe after deletes or trimming.
-            if (e.ItemIndex % 2 == 0)
-                e.Item.BackColor = Color.WhiteSmoke;
-            else
-                e.Item.BackColor = Color.White;
+            // Set only on a change: Mono repaints an item on every BackColor set, and a set made
+            // while drawing would repaint the list without end.
+            Color back = e.ItemIndex % 2 == 0 ? Color.WhiteSmoke : Color.White;
+            if (e.Item.BackColor != back)
+                e.Item.BackColor = back;
             e.DrawDefault = true;
         }
 

@@ -310,6 +310,78 @@ namespace HeartToHeart4
             MainForm.Reboot(isModified, 0);
             MainForm.Rcb4Settings.IsModified = true;
         }
+
+        private void freeButton_Click(object sender, EventArgs e)
+        {
+            // Every servo slot 0 to 34 goes limp, like the link free of the RAM write.
+            ByteList cmd = new ByteList();
+            byte[] buf = new byte[4];
+            for (int i = 0; i < 35; i++) cmd.Add((byte)i);
+            cmd.Bytes = Command.LinkFree(cmd.Bytes);
+            if (!MainForm.SendCommand(Control.ModifierKeys == (Keys.Shift | Keys.Control), cmd.Bytes, ref buf))
+            {
+                MessageBox.Show(Resources.ComPortRecvError, Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void restartButton_Click(object sender, EventArgs e)
+        {
+            bool isModified = (Control.ModifierKeys == (Keys.Shift | Keys.Control));
+            if (MessageBox.Show(Resources.ConfirmReboot, Resources.DialogTitleConfirm, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
+            if (!MainForm.Reboot(isModified, 0))
+            {
+                MessageBox.Show(Resources.ComPortRecvError, Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void formatButton_Click(object sender, EventArgs e)
+        {
+            bool isModified = (Control.ModifierKeys == (Keys.Shift | Keys.Control));
+            if (MessageBox.Show(Resources.ConfirmErase, Resources.DialogTitleConfirm, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK) return;
+            // The board stays suspended afterwards: its program is erased.
+            byte[] buf = new byte[4];
+            if (!MainForm.SendCommand(isModified, MainForm.Rcb4Settings.Suspend(), ref buf))
+            {
+                MessageBox.Show(Resources.ComPortRecvError, Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            using (ProgressDialog dialog = new ProgressDialog(Resources.NowFormatting, new System.ComponentModel.DoWorkEventHandler(ProgressDialog_DoFormat)))
+            {
+                switch (dialog.ShowDialog())
+                {
+                    case DialogResult.Cancel:
+                        MessageBox.Show(Resources.ProcessCanceled, Resources.DialogTitleConfirm, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        break;
+                    case DialogResult.Abort:
+                        MessageBox.Show(string.Format("{0}{1}{2}", Resources.UnrecognizedException, Environment.NewLine, dialog.Error.Message), Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    default:
+                        MessageBox.Show(Resources.FormatDone, Resources.DialogTitleConfirm, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the ROM the project uses (the startup image and every motion up to the final
+        /// Return at 0x3CB80) with 0xFF, in 0x80-byte chunks.
+        /// </summary>
+        private void ProgressDialog_DoFormat(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            System.ComponentModel.BackgroundWorker bw = sender as System.ComponentModel.BackgroundWorker;
+            byte[] result = new byte[4];
+            byte[] blank = new ByteList(0x80, 0xFF).Bytes;
+            int count = Rcb4.NoMotionAddress / 0x80 + 1;
+            for (int i = 0; i < count; i++)
+            {
+                if (bw.CancellationPending || !MainForm.SendCommandWithoutMessage(Command.MoveComToRom(i * 0x80, blank), ref result))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                bw.ReportProgress(i * 100 / count, Resources.NowFormatting);
+            }
+        }
         #endregion
         #endregion
     }

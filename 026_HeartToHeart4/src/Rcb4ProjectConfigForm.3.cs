@@ -16,7 +16,6 @@ using NameObjectCollection = Extensions.Collections.NameObjectCollection;
 using HexString = Extensions.Data.HexString;
 using HeartToHeart4.Properties;
 using LanraTro.Rcb4.Ports;
-using LanraTro.Rcb4.DeviceManager;
 
 
 namespace HeartToHeart4

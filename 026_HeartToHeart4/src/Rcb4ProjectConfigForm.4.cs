@@ -37,16 +37,16 @@ namespace HeartToHeart4
             {
                 // The combo box order must match these indexes. Any unknown value falls back to
                 // the first entry.
-                case Rcb4ConfigPanel.OptFrameTime.MsF0:
+                case Rcb4ConfigPanel.OptFrameTime.Frame10ms:
                     this.frameSelectBox.SelectedIndex = 0;
                     break;
-                case Rcb4ConfigPanel.OptFrameTime.Ms16:
+                case Rcb4ConfigPanel.OptFrameTime.Frame15ms:
                     this.frameSelectBox.SelectedIndex = 1;
                     break;
-                case Rcb4ConfigPanel.OptFrameTime.Ms32:
+                case Rcb4ConfigPanel.OptFrameTime.Frame20ms:
                     this.frameSelectBox.SelectedIndex = 2;
                     break;
-                case Rcb4ConfigPanel.OptFrameTime.Ms48:
+                case Rcb4ConfigPanel.OptFrameTime.Frame25ms:
                     this.frameSelectBox.SelectedIndex = 3;
                     break;
                 default:
@@ -55,13 +55,13 @@ namespace HeartToHeart4
             }
             switch (MainForm.Rcb4Settings.Config.Baudrate)
             {
-                case Rcb4ConfigPanel.Baudrates._115200bps:
+                case Rcb4ConfigPanel.Baudrates.Br115200:
                     this.baudrateSelectBox.SelectedIndex = 0;
                     break;
-                case Rcb4ConfigPanel.Baudrates._625Kbps:
+                case Rcb4ConfigPanel.Baudrates.Br625000:
                     this.baudrateSelectBox.SelectedIndex = 1;
                     break;
-                case Rcb4ConfigPanel.Baudrates._1250Kbps:
+                case Rcb4ConfigPanel.Baudrates.Br1250000:
                     this.baudrateSelectBox.SelectedIndex = 2;
                     break;
                 default:
@@ -72,10 +72,10 @@ namespace HeartToHeart4
             {
                 // This box has only two entries, so 625 Kbps has no index here and falls back to
                 // 0.
-                case Rcb4ConfigPanel.Baudrates._115200bps:
+                case Rcb4ConfigPanel.Baudrates.Br115200:
                     this.IcsBaudrateBox.SelectedIndex = 0;
                     break;
-                case Rcb4ConfigPanel.Baudrates._1250Kbps:
+                case Rcb4ConfigPanel.Baudrates.Br1250000:
                     this.IcsBaudrateBox.SelectedIndex = 1;
                     break;
                 default:
@@ -364,17 +364,322 @@ namespace HeartToHeart4
         private void priorityMotionListView_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             // Even rows are tinted so that rows alternate in colour. Setting BackColor here
-            // changes the item itself before the default drawing runs.
+            // changes the item itself before the default drawing runs; only on a change, as Mono
+            // repaints an item on every set and would repaint the list without end.
             if (e.ItemIndex % 2 == 0)
             {
-                e.Item.BackColor = Color.AliceBlue;
+                if (e.Item.BackColor != Color.AliceBlue) e.Item.BackColor = Color.AliceBlue;
             }
             else
             {
-                e.Item.BackColor = Color.White;
+                if (e.Item.BackColor != Color.White) e.Item.BackColor = Color.White;
             }
             e.DrawDefault = true;
         }
+
+        private void frameSelectBox_DropDownClosed(object sender, EventArgs e)
+        {
+            Rcb4ConfigPanel.OptFrameTime[] frames = { Rcb4ConfigPanel.OptFrameTime.Frame10ms, Rcb4ConfigPanel.OptFrameTime.Frame15ms,
+                                                      Rcb4ConfigPanel.OptFrameTime.Frame20ms, Rcb4ConfigPanel.OptFrameTime.Frame25ms };
+            if (frameSelectBox.SelectedIndex < 0) return;
+            MainForm.Rcb4Settings.Config.FrameTime = frames[frameSelectBox.SelectedIndex];
+            MainForm.Rcb4Settings.IsModified = true;
+        }
+
+        private void baudrateSelectBox_DropDownClosed(object sender, EventArgs e)
+        {
+            Rcb4ConfigPanel.Baudrates[] rates = { Rcb4ConfigPanel.Baudrates.Br115200, Rcb4ConfigPanel.Baudrates.Br625000, Rcb4ConfigPanel.Baudrates.Br1250000 };
+            if (baudrateSelectBox.SelectedIndex < 0) return;
+            MainForm.Rcb4Settings.Config.Baudrate = rates[baudrateSelectBox.SelectedIndex];
+            MainForm.Rcb4Settings.IsModified = true;
+        }
+
+        private void IcsBaudrateBox_DropDownClosed(object sender, EventArgs e)
+        {
+            // Two entries: 115200 and 1250000.
+            Rcb4ConfigPanel.Baudrates[] rates = { Rcb4ConfigPanel.Baudrates.Br115200, Rcb4ConfigPanel.Baudrates.Br1250000 };
+            if (IcsBaudrateBox.SelectedIndex < 0) return;
+            MainForm.Rcb4Settings.Config.IcsBaudrate = rates[IcsBaudrateBox.SelectedIndex];
+            MainForm.Rcb4Settings.IsModified = true;
+        }
+
+        private void greenLedCheckButton_Click(object sender, EventArgs e)
+        {
+            MainForm.Rcb4Settings.Config.GreenLED = greenLedCheckButton.Checked ? Rcb4ConfigPanel.OptEnable.Enable : Rcb4ConfigPanel.OptEnable.Disable;
+            MainForm.Rcb4Settings.IsModified = true;
+        }
+
+        /// <summary>
+        /// The motion of a motion list entry (index 0 is "None"), or null.
+        /// </summary>
+        private Motion SelectedMotion(ComboBox box)
+        {
+            if (box.SelectedIndex < 1 || box.SelectedIndex > MainForm.Rcb4Settings.MotionDataCollection.Count) return null;
+            return MainForm.Rcb4Settings.MotionDataCollection[box.SelectedIndex - 1].Value as Motion;
+        }
+
+        private void lowVoltageUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            NumericUpDown upDown = sender as NumericUpDown;
+            ComboBox[] boxes = { lowVoltageMotionSelectBox1, lowVoltageMotionSelectBox2, lowVoltageMotionSelectBox3 };
+            PriorityMotion priorityMotion = MainForm.Rcb4Settings.PriorityMotionCollection[upDown.Tag.ToString()] as PriorityMotion;
+            // The inverse of the scale ReloadProjectTab shows: volts / (4.9 × 5) × 1023. A level
+            // whose motion the list does not show (ReloadProjectTab then shows 0 V) is kept.
+            int value = (int)Math.Round(upDown.Value / (4.9m * 5.0m) * 1023);
+            if (priorityMotion != null && SelectedMotion(boxes[int.Parse(upDown.Tag.ToString())]) != null && priorityMotion.Value != value)
+            {
+                priorityMotion.Value = value;
+                MainForm.Rcb4Settings.IsModified = true;
+            }
+        }
+
+        private void lowVoltageMotionSelectBox_DropDown(object sender, EventArgs e)
+        {
+            // The list opens wide enough for the longest motion name.
+            ComboBox box = sender as ComboBox;
+            int width = box.Width;
+            foreach (object item in box.Items)
+            {
+                width = Math.Max(width, TextRenderer.MeasureText(item.ToString(), box.Font).Width + SystemInformation.VerticalScrollBarWidth);
+            }
+            box.DropDownWidth = width;
+        }
+
+        private void lowVoltageMotionSelectBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBox box = sender as ComboBox;
+            string key = box.Tag.ToString();
+            NumericUpDown[] upDowns = { lowVoltageUpDown1, lowVoltageUpDown2, lowVoltageUpDown3 };
+            Motion motion = SelectedMotion(box);
+            PriorityMotion priorityMotion = MainForm.Rcb4Settings.PriorityMotionCollection[key] as PriorityMotion;
+            if (motion == null)
+            {
+                // "None": the entry is dropped, so the ROM image checks nothing for it. Cleared
+                // lists (index -1) and entries whose motion the list lacks (ReloadProjectTab
+                // shows them as None) are kept.
+                if (priorityMotion != null && box.SelectedIndex == 0 && box.Items.Contains(priorityMotion.Name))
+                {
+                    MainForm.Rcb4Settings.PriorityMotionCollection.Remove(key);
+                    MainForm.Rcb4Settings.IsModified = true;
+                }
+                return;
+            }
+            if (priorityMotion == null)
+            {
+                priorityMotion = new PriorityMotion();
+                priorityMotion.Value = (int)Math.Round(upDowns[int.Parse(key)].Value / (4.9m * 5.0m) * 1023);
+                MainForm.Rcb4Settings.PriorityMotionCollection.Add(key, priorityMotion);
+            }
+            else if (priorityMotion.Address == motion.Address && priorityMotion.Name == motion.Name)
+            {
+                return;
+            }
+            // The motion is called while the power voltage (AD0) is below the level.
+            priorityMotion.Name = motion.Name;
+            priorityMotion.Address = motion.Address;
+            priorityMotion.Port = Rcb4.PeripheralPorts.ICS3PowerVoltage_4000;
+            priorityMotion.CompareType = Command.CalcResultTypes.LessThan;
+            MainForm.Rcb4Settings.IsModified = true;
+        }
+
+        /// <summary>
+        /// Calls the motion chosen in box on the board.
+        /// </summary>
+        private void PlayMotion(ComboBox box)
+        {
+            Motion motion = SelectedMotion(box);
+            if (motion == null) return;
+            byte[] buf = new byte[4];
+            if (!MainForm.SendCommand(false, Command.Call(motion.Address), ref buf))
+            {
+                MessageBox.Show(Resource.ComPortRecvError, Resource.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void playButton1_Click(object sender, EventArgs e)
+        {
+            PlayMotion(lowVoltageMotionSelectBox1);
+        }
+
+        private void playButton2_Click(object sender, EventArgs e)
+        {
+            PlayMotion(lowVoltageMotionSelectBox2);
+        }
+
+        private void playButton3_Click(object sender, EventArgs e)
+        {
+            PlayMotion(lowVoltageMotionSelectBox3);
+        }
+
+        private void playStartupButton_Click(object sender, EventArgs e)
+        {
+            PlayMotion(startupMotionSelectBox);
+        }
+
+        private void startupMotionSelectBox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            Motion motion = SelectedMotion(startupMotionSelectBox);
+            // "None" is the final Return at the end of the motion area.
+            MainForm.Rcb4Settings.StartupMotionAddress = (motion == null) ? Rcb4.NoMotionAddress : motion.Address;
+            MainForm.Rcb4Settings.IsModified = true;
+        }
+
+        /// <summary>
+        /// Writes the title to the board's ROM (0xA1B, 32 ASCII bytes padded with spaces).
+        /// </summary>
+        private void writeProjectTitleButton_Click(object sender, EventArgs e)
+        {
+            string title = projectTitleTextBox.Text.PadRight(32).Substring(0, 32);
+            MainForm.Rcb4Settings.ProjectTitle = title.TrimEnd();
+            byte[] bas = new byte[32];
+            for (int i = 0; i < 32; i++)
+            {
+                bas[i] = char.IsControl(title[i]) ? (byte)0x20 : (byte)title[i];
+            }
+            byte[] buf = new byte[4];
+            if (!MainForm.SendCommand(false, Command.MoveComToRom(0xA1B, bas), ref buf))
+            {
+                MessageBox.Show(Resource.ComPortRecvError, Resource.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void readProjectTitleButton_Click(object sender, EventArgs e)
+        {
+            byte[] buf = new byte[35];
+            if (!MainForm.SendCommand(false, Command.MoveRomToCom(0xA1B, 32), ref buf))
+            {
+                MessageBox.Show(Resource.ComPortRecvError, Resource.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // Bytes that are no printable ASCII (an unwritten title reads as 0xFF) become spaces.
+            char[] title = new char[32];
+            for (int i = 0; i < 32; i++)
+            {
+                title[i] = (buf[i + 2] < 0x20 || buf[i + 2] > 0x7E) ? ' ' : (char)buf[i + 2];
+            }
+            projectTitleTextBox.Text = new string(title).TrimEnd();
+            MainForm.Rcb4Settings.ProjectTitle = projectTitleTextBox.Text;
+        }
+
+        #region 優先動作リスト
+        private void priorityMotionListView_Scroll(ListViewEx.ScrollDirections scrollDirection)
+        {
+            PriorityComboBox_Leave(prioritySrcSelectBox, new EventArgs());
+            NumericUpDown_Leave(priorityValueUpDown, new EventArgs());
+        }
+
+        private void priorityMotionListView_MouseWheel(object sender, MouseEventArgs e)
+        {
+            PriorityComboBox_Leave(prioritySrcSelectBox, e);
+            NumericUpDown_Leave(priorityValueUpDown, e);
+        }
+
+        /// <summary>
+        /// Edits a cell of the priority list in place: port, compare and motion with a list, the
+        /// value with a NumericUpDown. Row i is the entry of key i + 3.
+        /// </summary>
+        private void priorityMotionListView_MouseDown(object sender, MouseEventArgs e)
+        {
+            ListViewHitTestInfo info = priorityMotionListView.HitTest(e.X, e.Y);
+            PriorityComboBox_Leave(prioritySrcSelectBox, e);
+            NumericUpDown_Leave(priorityValueUpDown, e);
+            if (info.Item == null || info.SubItem == null) return;
+            int column = info.Item.SubItems.IndexOf(info.SubItem);
+            info.SubItem.Tag = info.Item;
+            string[] menus;
+            switch (column)
+            {
+                case 1:
+                    menus = peripherals.AllKeys;
+                    break;
+                case 2:
+                    menus = Command.GetCompareSymbols();
+                    break;
+                case 3:
+                    priorityValueUpDown = GenerateNumericUpDown(-32768, 65535, 0, 1, info.SubItem.Bounds, info.SubItem);
+                    priorityValueUpDown.Leave += new EventHandler(NumericUpDown_Leave);
+                    priorityValueUpDown.ValueChanged += new EventHandler(priorityValueUpDown_ValueChanged);
+                    priorityMotionListView.Controls.Add(priorityValueUpDown);
+                    priorityValueUpDown.Focus();
+                    return;
+                case 4:
+                    List<string> names = new List<string>();
+                    names.Add(Resource.None);
+                    foreach (string key in MainForm.Rcb4Settings.MotionDataCollection.AllKeys)
+                    {
+                        names.Add((MainForm.Rcb4Settings.MotionDataCollection[key] as Motion).Name);
+                    }
+                    menus = names.ToArray();
+                    break;
+                default:
+                    return;
+            }
+            prioritySrcSelectBox = new ComboBox();
+            prioritySrcSelectBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            prioritySrcSelectBox.Bounds = info.SubItem.Bounds;
+            prioritySrcSelectBox.Items.AddRange(menus);
+            prioritySrcSelectBox.SelectedIndex = Array.IndexOf(menus, info.SubItem.Text);
+            prioritySrcSelectBox.Tag = info.SubItem;
+            prioritySrcSelectBox.Leave += new EventHandler(PriorityComboBox_Leave);
+            prioritySrcSelectBox.SelectionChangeCommitted += new EventHandler(PriorityComboBox_Leave);
+            priorityMotionListView.Controls.Add(prioritySrcSelectBox);
+            prioritySrcSelectBox.Focus();
+        }
+
+        /// <summary>
+        /// The entry of a priority list row, made when the row has none.
+        /// </summary>
+        private PriorityMotion PriorityMotionOf(ListViewItem row)
+        {
+            string key = (row.Index + 3).ToString();
+            PriorityMotion priorityMotion = MainForm.Rcb4Settings.PriorityMotionCollection[key] as PriorityMotion;
+            if (priorityMotion == null)
+            {
+                priorityMotion = new PriorityMotion();
+                MainForm.Rcb4Settings.PriorityMotionCollection.Add(key, priorityMotion);
+            }
+            MainForm.Rcb4Settings.IsModified = true;
+            return priorityMotion;
+        }
+
+        /// <summary>
+        /// Ends the list editor of the priority list: its choice goes into the cell and the entry.
+        /// </summary>
+        private void PriorityComboBox_Leave(object sender, EventArgs e)
+        {
+            ComboBox box = sender as ComboBox;
+            if (box == null || box.IsDisposed) return;
+            ListViewItem.ListViewSubItem cell = box.Tag as ListViewItem.ListViewSubItem;
+            ListViewItem row = cell.Tag as ListViewItem;
+            if (box.SelectedIndex >= 0 && box.Text != cell.Text)
+            {
+                PriorityMotion priorityMotion = PriorityMotionOf(row);
+                switch (row.SubItems.IndexOf(cell))
+                {
+                    case 1:
+                        priorityMotion.Port = (Rcb4.PeripheralPorts)(int)peripherals[box.Text];
+                        break;
+                    case 2:
+                        priorityMotion.CompareType = Command.GetCompareType(box.Text);
+                        break;
+                    case 4:
+                        Motion motion = SelectedMotion(box);
+                        priorityMotion.Name = (motion == null) ? string.Empty : motion.Name;
+                        priorityMotion.Address = (motion == null) ? -1 : motion.Address;
+                        break;
+                }
+                cell.Text = box.Text;
+            }
+            box.Dispose();
+        }
+
+        private void priorityValueUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            NumericUpDown upDown = sender as NumericUpDown;
+            ListViewItem row = (upDown.Tag as ListViewItem.ListViewSubItem).Tag as ListViewItem;
+            PriorityMotionOf(row).Value = (int)upDown.Value;
+        }
+        #endregion
 
         /// <summary>
         /// 低電圧検出機能・姿勢復帰機能の状態確認用コマンドを出力します。
@@ -542,6 +847,209 @@ namespace HeartToHeart4
             trimPanel.ResumeLayout();
         }
 
+        /// <summary>
+        /// The trim panels (built by ReloadServoTab) show the servos' trims.
+        /// </summary>
+        private void ReloadTrimTab()
+        {
+            foreach (Control control in trimPanel.Controls)
+            {
+                ServoConfigPanel panel = control as ServoConfigPanel;
+                if (panel != null)
+                {
+                    panel.Position = panel.ServoData.Trim;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the mixing lists (SIO1, SIO2) with every servo's two mixing sources and rates, and
+        /// the reference of the chosen port.
+        /// </summary>
+        private void ReloadMixingTab()
+        {
+            List<ListViewItem> items1 = new List<ListViewItem>();
+            List<ListViewItem> items2 = new List<ListViewItem>();
+            foreach (ServoItem item in MainForm.Rcb4Settings.ServoConfigParams.AllValues)
+            {
+                ListViewItem listItem = new ListViewItem(item.Name);
+                listItem.SubItems.Add(item.ID.ToString());
+                listItem.SubItems.Add(MixingPortName(item.Mixing1Address));
+                listItem.SubItems.Add(((sbyte)item.Mixing1Rate).ToString());
+                listItem.SubItems.Add(MixingPortName(item.Mixing2Address));
+                listItem.SubItems.Add(((sbyte)item.Mixing2Rate).ToString());
+                listItem.Tag = item;
+                ListViewEx listView = (item.Port == ICSServo.Ports.SIO1) ? mixSettingListView1 : mixSettingListView2;
+                listItem.Group = listView.Groups[item.Group.ToString()];
+                ((item.Port == ICSServo.Ports.SIO1) ? items1 : items2).Add(listItem);
+            }
+            mixSettingListView1.BeginUpdate();
+            mixSettingListView2.BeginUpdate();
+            mixSettingListView1.Items.Clear();
+            mixSettingListView2.Items.Clear();
+            mixSettingListView1.Items.AddRange(items1.ToArray());
+            mixSettingListView2.Items.AddRange(items2.ToArray());
+            mixSettingListView1.EndUpdate();
+            mixSettingListView2.EndUpdate();
+            ShowMixingReference();
+        }
+
+        /// <summary>
+        /// The name portList gives a mixing source address; an unknown one is OFF.
+        /// </summary>
+        private string MixingPortName(int address)
+        {
+            for (int i = 0; i < portList.Count; i++)
+            {
+                if ((int)portList[i].Value == address) return (string)portList[i].Key;
+            }
+            return Resource.OFF;
+        }
+
+        /// <summary>
+        /// The reference box and track bar show the AD reference of the chosen port (its word
+        /// lies 22 bytes below the port's value word).
+        /// </summary>
+        private void ShowMixingReference()
+        {
+            int index = portSrcAddress - 22 - Rcb4.AdReferenceAddress;
+            if (index < 0 || index + 1 >= MainForm.Rcb4Settings.AdcReference.Bytes.Length) return;
+            int reference = ByteConverter.ByteArrayToInt16(new byte[] { MainForm.Rcb4Settings.AdcReference[index], MainForm.Rcb4Settings.AdcReference[index + 1] });
+            mixAdUpDown.Value = Math.Max(mixAdUpDown.Minimum, Math.Min(mixAdUpDown.Maximum, reference));
+        }
+
+        private void mixADTrackBar_Scroll(object sender, EventArgs e)
+        {
+            mixAdUpDown.Value = mixADTrackBar.Value;
+        }
+
+        /// <summary>
+        /// A new reference of the chosen AD port: kept in the project and, while synchronized,
+        /// written to the board's reference word.
+        /// </summary>
+        private void mixAdUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            mixADTrackBar.Value = (int)mixAdUpDown.Value;
+            int index = portSrcAddress - 22 - Rcb4.AdReferenceAddress;
+            if (index < 0 || index + 1 >= MainForm.Rcb4Settings.AdcReference.Bytes.Length) return;
+            byte[] word = ByteConverter.Int16ToByteArray((int)mixAdUpDown.Value);
+            if (MainForm.Rcb4Settings.AdcReference[index] == word[0] && MainForm.Rcb4Settings.AdcReference[index + 1] == word[1]) return;
+            MainForm.Rcb4Settings.AdcReference[index] = word[0];
+            MainForm.Rcb4Settings.AdcReference[index + 1] = word[1];
+            MainForm.Rcb4Settings.IsModified = true;
+            if (MainForm.Rcb4Settings.IsSynchronize)
+            {
+                byte[] buf = new byte[4];
+                MainForm.SendCommand(false, Command.MoveComToRam(portSrcAddress - 22, word), ref buf);
+            }
+        }
+
+        /// <summary>
+        /// Pauses the reading of the chosen port, or goes on with it while sync is on.
+        /// </summary>
+        private void pauseButton_Click(object sender, EventArgs e)
+        {
+            inputTimer.Enabled = !inputTimer.Enabled && syncButton.Checked;
+        }
+
+        private void mixSettingListView_Scroll(ListViewEx.ScrollDirections scrollDirection)
+        {
+            MixingComboBox_Leave(operationComboBox, new EventArgs());
+            NumericUpDown_Leave(operationNumericUpDown, new EventArgs());
+        }
+
+        private void mixSettingListView_MouseWheel(object sender, MouseEventArgs e)
+        {
+            MixingComboBox_Leave(operationComboBox, e);
+            NumericUpDown_Leave(operationNumericUpDown, e);
+        }
+
+        /// <summary>
+        /// Edits a mixing cell in place: columns 2 and 4 (sources) with the port list, 3 and 5
+        /// (rates) from -128 to 127.
+        /// </summary>
+        private void mixSettingListView_MouseDown(object sender, MouseEventArgs e)
+        {
+            ListView listView = sender as ListView;
+            ListViewHitTestInfo info = listView.HitTest(e.X, e.Y);
+            MixingComboBox_Leave(operationComboBox, e);
+            NumericUpDown_Leave(operationNumericUpDown, e);
+            if (info.Item == null || info.SubItem == null) return;
+            int column = info.Item.SubItems.IndexOf(info.SubItem);
+            info.SubItem.Tag = info.Item;
+            switch (column)
+            {
+                case 2:
+                case 4:
+                    operationComboBox = new ComboBox();
+                    operationComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+                    operationComboBox.Bounds = info.SubItem.Bounds;
+                    operationComboBox.Items.AddRange(portList.AllKeys);
+                    operationComboBox.SelectedIndex = Array.IndexOf(portList.AllKeys, info.SubItem.Text);
+                    operationComboBox.Tag = info.SubItem;
+                    operationComboBox.Leave += new EventHandler(MixingComboBox_Leave);
+                    operationComboBox.SelectionChangeCommitted += new EventHandler(MixingComboBox_Leave);
+                    listView.Controls.Add(operationComboBox);
+                    operationComboBox.Focus();
+                    break;
+                case 3:
+                case 5:
+                    operationNumericUpDown = GenerateNumericUpDown(-128, 127, 0, 1, info.SubItem.Bounds, info.SubItem);
+                    operationNumericUpDown.Leave += new EventHandler(NumericUpDown_Leave);
+                    operationNumericUpDown.ValueChanged += new EventHandler(operationNumericUpDown_ValueChanged);
+                    listView.Controls.Add(operationNumericUpDown);
+                    operationNumericUpDown.Focus();
+                    break;
+            }
+        }
+
+        private void MixingComboBox_Leave(object sender, EventArgs e)
+        {
+            ComboBox box = sender as ComboBox;
+            if (box == null || box.IsDisposed) return;
+            ListViewItem.ListViewSubItem cell = box.Tag as ListViewItem.ListViewSubItem;
+            if (box.SelectedIndex >= 0 && box.Text != cell.Text)
+            {
+                cell.Text = box.Text;
+                SetMixing(cell.Tag as ListViewItem);
+            }
+            box.Dispose();
+        }
+
+        private void operationNumericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            NumericUpDown upDown = sender as NumericUpDown;
+            ListViewItem.ListViewSubItem cell = upDown.Tag as ListViewItem.ListViewSubItem;
+            cell.Text = upDown.Value.ToString("0");
+            SetMixing(cell.Tag as ListViewItem);
+        }
+
+        /// <summary>
+        /// Puts a mixing row into its servo's slot image (+14: source 1, rate 1, source 2, rate 2)
+        /// and, while synchronized, into the board's slot.
+        /// </summary>
+        private void SetMixing(ListViewItem row)
+        {
+            ServoItem servo = row.Tag as ServoItem;
+            byte[] mixing = new byte[6];
+            for (int i = 0; i < 2; i++)
+            {
+                string port = row.SubItems[2 + 2 * i].Text;
+                ByteConverter.Int16ToByteArray(portList.Contains(port) ? (int)portList[port] : 0xFFFF).CopyTo(mixing, 3 * i);
+                mixing[3 * i + 2] = (byte)sbyte.Parse(row.SubItems[3 + 2 * i].Text);
+            }
+            for (int i = 0; i < mixing.Length; i++)
+            {
+                servo.Data[14 + i] = mixing[i];
+            }
+            MainForm.Rcb4Settings.IsModified = true;
+            if (MainForm.Rcb4Settings.IsSynchronize)
+            {
+                byte[] buf = new byte[4];
+                MainForm.SendCommand(false, Command.MoveComToDevice(14, servo.DeviceNumber, mixing), ref buf);
+            }
+        }
+
         private void sioListView_Scroll(ListViewEx.ScrollDirections scrollDirection)
         {
             if (displayRateUpDown != null)
@@ -697,6 +1205,37 @@ namespace HeartToHeart4
                 panel.Ratio = updown.Value;
                 (panel.ServoData as ICSServo).DisplayRate = updown.Value;
             }
+        }
+
+        /// <summary>
+        /// The in-place NumericUpDown over a list cell; its Tag is the cell, and text that is no
+        /// number in the range starts it at 0.
+        /// </summary>
+        private NumericUpDown GenerateNumericUpDown(decimal min, decimal max, int decimals, decimal increment, Rectangle bounds, ListViewItem.ListViewSubItem tag)
+        {
+            NumericUpDown upDown = new NumericUpDown();
+            upDown.TextAlign = HorizontalAlignment.Right;
+            upDown.Bounds = bounds;
+            upDown.Minimum = min;
+            upDown.Maximum = max;
+            upDown.DecimalPlaces = decimals;
+            upDown.Increment = increment;
+            decimal value;
+            upDown.Value = (decimal.TryParse(tag.Text, out value) && value >= min && value <= max) ? value : 0;
+            upDown.Tag = tag;
+            return upDown;
+        }
+
+        /// <summary>
+        /// Ends an in-place NumericUpDown (sender may be null or already ended): its value goes into
+        /// its cell.
+        /// </summary>
+        private void NumericUpDown_Leave(object sender, EventArgs e)
+        {
+            NumericUpDown upDown = sender as NumericUpDown;
+            if (upDown == null || upDown.IsDisposed) return;
+            (upDown.Tag as ListViewItem.ListViewSubItem).Text = upDown.Value.ToString("F" + upDown.DecimalPlaces);
+            upDown.Dispose();
         }
 
         private void sioListView_MouseUp(object sender, MouseEventArgs e)

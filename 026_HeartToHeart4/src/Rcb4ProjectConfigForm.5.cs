@@ -477,6 +477,217 @@ namespace HeartToHeart4
 		}
 
 		/// <summary>
+		/// trimPane_PositionChange
+		/// </summary>
+		void trimPane_PositionChange(object sender, EventArgs e)
+		{
+			ServoConfigPanel panel = sender as ServoConfigPanel;
+			ServoItem item = panel.ServoData as ServoItem;
+			item.Trim = panel.Position;
+			MainForm.StatusLabel.Text = panel.InfoText + " trim:" + panel.Position.ToString();
+			MainForm.Rcb4Settings.IsModified = true;
+			// As with the positions, the board's slot (+2, trim) follows only while synchronized.
+			if (MainForm.Rcb4Settings.IsSynchronize)
+			{
+				byte[] reciveData = new byte[4];
+				MainForm.SendCommand(false, Command.MoveComToDevice(2, item.DeviceNumber, Extensions.Converter.ByteConverter.Int16ToByteArray(item.Trim)), ref reciveData);
+			}
+		}
+
+		/// <summary>
+		/// The servos of the trim panels: the checked ones, or all when none is checked.
+		/// </summary>
+		List<ServoConfigPanel> TrimTargets()
+		{
+			List<ServoConfigPanel> all = new List<ServoConfigPanel>();
+			List<ServoConfigPanel> chosen = new List<ServoConfigPanel>();
+			foreach (Control c in trimPanel.Controls)
+			{
+				if (c is ServoConfigPanel)
+				{
+					all.Add(c as ServoConfigPanel);
+					if ((c as ServoConfigPanel).Checked) chosen.Add(c as ServoConfigPanel);
+				}
+			}
+			return chosen.Count > 0 ? chosen : all;
+		}
+
+		/// <summary>
+		/// trimLoadButton_Click: a trim file holds one line "device number,trim" per servo.
+		/// </summary>
+		void trimLoadButton_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog dialog = new OpenFileDialog();
+			dialog.InitialDirectory = MainForm.Rcb4Settings.Path;
+			dialog.Filter = Properties.Resources.FileFilterTrim;
+			if (dialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			try
+			{
+				foreach (string line in File.ReadAllLines(dialog.FileName))
+				{
+					string[] fields = line.Split(',');
+					if (fields.Length < 2) continue;
+					foreach (ServoItem item in MainForm.Rcb4Settings.ServoConfigParams.AllValues)
+					{
+						if (item.DeviceNumber == int.Parse(fields[0])) item.Trim = int.Parse(fields[1]);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(string.Format(Properties.Resources.ErrorLoadFile, dialog.FileName) + Environment.NewLine + ex.Message,
+					Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			MainForm.Rcb4Settings.IsModified = true;
+			ReloadTrimTab();
+		}
+
+		/// <summary>
+		/// trimSaveButton_Click
+		/// </summary>
+		void trimSaveButton_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog dialog = new SaveFileDialog();
+			dialog.InitialDirectory = MainForm.Rcb4Settings.Path;
+			dialog.Filter = Properties.Resources.FileFilterTrim;
+			dialog.DefaultExt = Properties.Resources.FileExtTrim;
+			if (dialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			List<string> lines = new List<string>();
+			foreach (ServoItem item in MainForm.Rcb4Settings.ServoConfigParams.AllValues)
+			{
+				lines.Add(item.DeviceNumber.ToString() + "," + item.Trim.ToString());
+			}
+			try
+			{
+				File.WriteAllLines(dialog.FileName, lines.ToArray());
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(string.Format(Properties.Resources.ErrorSaveFile, dialog.FileName) + Environment.NewLine + ex.Message,
+					Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
+		/// trimMergeFromProjectButton_Click: the trims of the servos of another project file, by
+		/// device number.
+		/// </summary>
+		void trimMergeFromProjectButton_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog dialog = new OpenFileDialog();
+			dialog.InitialDirectory = MainForm.Rcb4Settings.Path;
+			dialog.Filter = Properties.Resources.FileFilerProject;
+			if (dialog.ShowDialog() != DialogResult.OK ||
+				MessageBox.Show(Properties.Resources.ConfirmOverwriteTrimData, Properties.Resources.DialogTitleConfirm,
+					MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+			{
+				return;
+			}
+			Rcb4 other;
+			try
+			{
+				other = Rcb4.Load(dialog.FileName);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(string.Format(Properties.Resources.ErrorLoadFile, dialog.FileName) + Environment.NewLine + ex.Message,
+					Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			foreach (ServoItem item in MainForm.Rcb4Settings.ServoConfigParams.AllValues)
+			{
+				foreach (ServoItem source in other.ServoConfigParams.AllValues)
+				{
+					if (source.DeviceNumber == item.DeviceNumber) item.Trim = source.Trim;
+				}
+			}
+			MainForm.Rcb4Settings.IsModified = true;
+			ReloadTrimTab();
+		}
+
+		/// <summary>
+		/// trimMergeFromRcb4Button_Click: the trims of the servo records in the board's ROM (0x626,
+		/// 20 bytes per servo, trim at +2), read as the ROM write reads them.
+		/// </summary>
+		void trimMergeFromRcb4Button_Click(object sender, EventArgs e)
+		{
+			if (MessageBox.Show(Properties.Resources.ConfirmOverwriteTrimData, Properties.Resources.DialogTitleConfirm,
+					MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+			{
+				return;
+			}
+			int count = MainForm.Rcb4Settings.ServoConfigParams.Count;
+			byte[] res = new byte[103];
+			for (int i = 0; i < count; i += 5)
+			{
+				if (!MainForm.SendCommand(false, Command.MoveRomToCom(0x626 + i * 20, 100), ref res))
+				{
+					MessageBox.Show(Properties.Resources.ComPortRecvError, Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+				for (int j = i; j < i + 5 && j < count; j++)
+				{
+					int at = 2 + (j - i) * 20 + 2;
+					((ServoItem)MainForm.Rcb4Settings.ServoConfigParams[j].Value).Trim = (Int16)Extensions.Converter.ByteConverter.ByteArrayToInt16(new byte[] { res[at], res[at + 1] });
+				}
+			}
+			MainForm.Rcb4Settings.IsModified = true;
+			ReloadTrimTab();
+		}
+
+		/// <summary>
+		/// teachButton_Click: the trim of each target servo becomes its current position on the
+		/// board (slot +6) less neutral, e.g. a servo held at 7620 gets trim 120.
+		/// </summary>
+		void teachButton_Click(object sender, EventArgs e)
+		{
+			byte[] res = new byte[5];
+			foreach (ServoConfigPanel panel in TrimTargets())
+			{
+				ServoItem item = panel.ServoData as ServoItem;
+				if (!MainForm.SendCommand(false, Command.MoveDeviceToCom(6, item.DeviceNumber, 2), ref res))
+				{
+					MessageBox.Show(Properties.Resources.ComPortRecvError, Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+				item.Trim = Extensions.Converter.ByteConverter.ByteArrayToInt16(new byte[] { res[2], res[3] }) - 7500;
+				panel.Position = item.Trim;
+			}
+			MainForm.Rcb4Settings.IsModified = true;
+		}
+
+		/// <summary>
+		/// trimMoveButton_Click: the target servos get their trims and go to neutral.
+		/// </summary>
+		void trimMoveButton_Click(object sender, EventArgs e)
+		{
+			byte[] reciveData = new byte[4];
+			Dictionary<int, int> positions = new Dictionary<int, int>();
+			positions.Add(-1, 30);
+			foreach (ServoConfigPanel panel in TrimTargets())
+			{
+				ServoItem item = panel.ServoData as ServoItem;
+				if (!MainForm.SendCommand(false, Command.MoveComToDevice(2, item.DeviceNumber, Extensions.Converter.ByteConverter.Int16ToByteArray(item.Trim)), ref reciveData))
+				{
+					MessageBox.Show(Properties.Resources.ComPortRecvError, Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+				positions[item.DeviceNumber] = 7500;
+			}
+			if (positions.Count > 1 && !MainForm.SendCommand(false, Command.RunConstFrameServo(positions), ref reciveData))
+			{
+				MessageBox.Show(Properties.Resources.ComPortRecvError, Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
 		/// neutralButton_Click
 		/// </summary>
 		void neutralButton_Click(object sender, EventArgs e)
@@ -568,6 +779,52 @@ namespace HeartToHeart4
 			}
 		}
 
+		/// <summary>
+		/// The checked panels of the servo picture.
+		/// </summary>
+		List<ServoConfigPanel> CheckedServoPanels()
+		{
+			List<ServoConfigPanel> panels = new List<ServoConfigPanel>();
+			foreach (Control c in positionPanel.Controls)
+			{
+				if (c is ServoConfigPanel && (c as ServoConfigPanel).Checked) panels.Add(c as ServoConfigPanel);
+			}
+			return panels;
+		}
+
+		/// <summary>
+		/// menuForeColor_Click
+		/// </summary>
+		void menuForeColor_Click(object sender, EventArgs e)
+		{
+			ColorDialog dialog = new ColorDialog();
+			if (dialog.ShowDialog() != DialogResult.OK) return;
+			// The panels' ForeColorChanged handler passes the colour on to the servo and its trim panel.
+			foreach (ServoConfigPanel panel in CheckedServoPanels()) panel.ForeColor = dialog.Color;
+		}
+
+		/// <summary>
+		/// menuBackColor_Click
+		/// </summary>
+		void menuBackColor_Click(object sender, EventArgs e)
+		{
+			ColorDialog dialog = new ColorDialog();
+			if (dialog.ShowDialog() != DialogResult.OK) return;
+			foreach (ServoConfigPanel panel in CheckedServoPanels()) panel.BackColor = dialog.Color;
+		}
+
+		/// <summary>
+		/// menuDefaultColor_Click: the colours a new servo has.
+		/// </summary>
+		void menuDefaultColor_Click(object sender, EventArgs e)
+		{
+			foreach (ServoConfigPanel panel in CheckedServoPanels())
+			{
+				panel.ForeColor = SystemColors.ControlText;
+				panel.BackColor = SystemColors.Control;
+			}
+		}
+
 		#endregion
 
 		#region ListView
@@ -589,12 +846,13 @@ namespace HeartToHeart4
 			{
 				if ((MainForm.Rcb4Settings.ServoConfigParams[e.Item.Text] as ServoItem).Mode == ICSServo.Modes.Normal)
 				{
-					// Servos in On mode are highlighted in the list.
-					e.Item.BackColor = Color.PaleTurquoise;
+					// Servos in On mode are highlighted in the list (set only on a change: Mono
+					// repaints an item on every set, so setting it while drawing never ends).
+					if (e.Item.BackColor != Color.PaleTurquoise) e.Item.BackColor = Color.PaleTurquoise;
 				}
 				else
 				{
-					e.Item.BackColor = Color.White;
+					if (e.Item.BackColor != Color.White) e.Item.BackColor = Color.White;
 				}
 			}
 
@@ -1048,6 +1306,44 @@ namespace HeartToHeart4
 				{
 					(cntl as ServoConfigPanel).Checked = false;
 				}
+			}
+		}
+
+		/// <summary>
+		/// DeleteSelected: the checked servos (of the servo or trim picture) leave the picture and
+		/// are switched off.
+		/// </summary>
+		private void DeleteSelected()
+		{
+			PictureBox p = null;
+			switch (tabControl.SelectedIndex)
+			{
+				case 1:
+					p = positionPanel;
+					break;
+
+				case 2:
+					p = trimPanel;
+					break;
+
+				default:
+					return;
+			}
+
+			bool deleted = false;
+			foreach (Control cntl in p.Controls)
+			{
+				if (cntl is ServoConfigPanel && (cntl as ServoConfigPanel).Checked)
+				{
+					((cntl as ServoConfigPanel).ServoData as ServoItem).Mode = ICSServo.Modes.Stop;
+					deleted = true;
+				}
+			}
+			if (deleted)
+			{
+				MainForm.Rcb4Settings.IsModified = true;
+				ReloadServoTab();
+				ReloadTrimTab();
 			}
 		}
 

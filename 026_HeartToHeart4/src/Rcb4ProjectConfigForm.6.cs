@@ -9,8 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Extensions;
-using Flowchart.Controls;
-using LanraTro.RcbFile;
 using WeifenLuo.WinFormsUI.Docking;
 using Timer = System.Windows.Forms.Timer;
 

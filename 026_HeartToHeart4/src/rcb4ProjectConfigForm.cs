@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using LanraTro;
 using LanraTro.Rcb4;
-using LanraTro.Rcb4.Settings;
 using Extensions;
 using Extensions.Collections;
 using Extensions.Components;
@@ -538,6 +537,84 @@ namespace HeartToHeart4
                 // shows sync as on while nothing is polling.
                 syncButton.Checked = false;
                 inputTimer.Enabled = false;
+            }
+            MainForm.Rcb4Settings.IsSynchronize = syncButton.Checked;
+        }
+        #endregion
+
+        #region タブ関連
+        /// <summary>
+        /// タブページまたは画像のクリック: the property window shows the project
+        /// </summary>
+        private void Tab_Click(object sender, EventArgs e)
+        {
+            if (MainForm.PropertyWindow.Visible && MainForm.Rcb4Settings != null)
+            {
+                MainForm.PropertyWindow.PropertyView.SelectedObject = MainForm.Rcb4Settings;
+            }
+        }
+
+        /// <summary>
+        /// プロジェクトタブから離れる: an open editor of the priority list keeps its value
+        /// </summary>
+        private void projectConfigTab_Leave(object sender, EventArgs e)
+        {
+            PriorityComboBox_Leave(prioritySrcSelectBox, e);
+            NumericUpDown_Leave(priorityValueUpDown, e);
+        }
+
+        /// <summary>
+        /// ミキシングタブから離れる: an open editor of the mixing lists keeps its value
+        /// </summary>
+        private void mixingTab_Leave(object sender, EventArgs e)
+        {
+            MixingComboBox_Leave(operationComboBox, e);
+            NumericUpDown_Leave(operationNumericUpDown, e);
+        }
+
+        /// <summary>
+        /// The designer code makes no tab of index 4; the CONFIG it would show is the LED button of
+        /// the project toolbar (frame time and baud rates are set by ReloadProjectTab).
+        /// </summary>
+        private void ReloadConfigTab()
+        {
+            greenLedCheckButton.Checked = (MainForm.Rcb4Settings.Config.GreenLED == LanraTro.Rcb4.Ports.CONFIG.OptEnable.Enable);
+        }
+
+        /// <summary>
+        /// ポート選択: the input timer polls the word of the chosen port (Tag: index into
+        /// portSelections, 11 = PIO), on the project tab and on the mixing tab alike
+        /// </summary>
+        private void portRadioButton_MouseDown(object sender, MouseEventArgs e)
+        {
+            RadioButton radioButton = sender as RadioButton;
+            portRadioButton_Click(radioButton, e);
+            // Mono's RadioButton turns Checked over on the click that follows even with AutoCheck
+            // off, so the group is checked once more after it.
+            radioButton.Click -= portRadioButton_Click;
+            radioButton.Click += portRadioButton_Click;
+            portSrcAddress = (int)portSelections[int.Parse(radioButton.Tag.ToString())].Value;
+            setProjectAdTextBoxNull();
+            mixAdValueTextBox.Text = string.Empty;
+            mixAdDiffTextBox.Text = string.Empty;
+            ShowMixingReference();
+        }
+
+        /// <summary>
+        /// AutoCheck is off on the port buttons, so they are checked here: the buttons of the
+        /// polled port on both tabs.
+        /// </summary>
+        private void portRadioButton_Click(object sender, EventArgs e)
+        {
+            foreach (GroupBox group in new GroupBox[] { portsGroupBox, mixPortGroupBox })
+            {
+                foreach (Control control in group.Controls)
+                {
+                    if (control is RadioButton)
+                    {
+                        (control as RadioButton).Checked = (control.Tag.ToString() == (sender as Control).Tag.ToString());
+                    }
+                }
             }
         }
         #endregion

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using Extensions.Collections;
+using Flowchart.Activity;
 
 namespace LanraTro.Rcb4
 {
@@ -93,6 +95,68 @@ namespace LanraTro.Rcb4
 		{
 			get { return motionData; }
 			set { motionData = value; }
+		}
+
+		/// <summary>
+		/// Lays the routes of a chart (Canvas.Assemble) out from Address on as MotionData: each
+		/// route gets its ROM Address and its OffsetAddress in the slot, a step's placeholder jump
+		/// (CompareJump to int.MaxValue) goes to the route its True line leads to, or back to the
+		/// line before it when it has none (the wait loop), a LoopBack route becomes a Jump to its
+		/// destination and an End route a Return.
+		/// </summary>
+		public void Assemble(Dictionary<Guid, object> routes)
+		{
+			int offset = 0;
+			foreach (ActivityRoute route in routes.Values)
+			{
+				route.OffsetAddress = offset;
+				route.Address = address + offset;
+				if (route.Name == "LoopBack")
+					offset += Command.Jump(0).Length;
+				else if (route.Name == "End")
+					offset += Command.Return().Length;
+				else
+					foreach (string line in route.ProgramCode)
+						offset += BytesOf(line).Length;
+			}
+			motionData = new StringList();
+			foreach (ActivityRoute route in routes.Values)
+			{
+				if (route.Name == "LoopBack")
+				{
+					motionData.Add(new ByteList(Command.Jump(((ActivityRoute)routes[route.DestGUID]).Address)).CommaText);
+					continue;
+				}
+				if (route.Name == "End")
+				{
+					motionData.Add(new ByteList(Command.Return()).CommaText);
+					continue;
+				}
+				int lineAddress = route.Address, previous = route.Address;
+				foreach (string line in route.ProgramCode)
+				{
+					byte[] code = BytesOf(line);
+					if (code.Length == 7 && line == new ByteList(Command.CompareJump(int.MaxValue, (Command.CalcResultTypes)code[5])).CommaText)
+					{
+						int target = previous;
+						object to;
+						Flowchart.Line branch = route.Activity.Lines.Find(l => l.From == route.Activity && l.ConnectMode == Flowchart.Line.ConnectModes.True);
+						if (branch != null && routes.TryGetValue(branch.To.GUID, out to))
+							target = ((ActivityRoute)to).Address;
+						code = Command.CompareJump(target, (Command.CalcResultTypes)code[5]);
+					}
+					motionData.Add(new ByteList(code).CommaText);
+					previous = lineAddress;
+					lineAddress += code.Length;
+				}
+			}
+		}
+
+		private static byte[] BytesOf(string commaText)
+		{
+			ByteList b = new ByteList();
+			b.CommaText = commaText;
+			return b.Bytes;
 		}
 	}
 }

@@ -58,6 +58,10 @@ namespace LanraTro.Rcb4
 		public const int AdValueAddress = 0x22;
 		/// <summary>ROM address of the final Return, the startup target when no motion is set.</summary>
 		public const int NoMotionAddress = 0x3CB80;
+		/// <summary>ROM address of motion slot 0; slot i is at FirstMotionAddress + MotionSlotSize * i.</summary>
+		public const int FirstMotionAddress = 0xB80;
+		/// <summary>Bytes of ROM per motion slot.</summary>
+		public const int MotionSlotSize = 0x800;
 		/// <summary>Read timeout (ms) of the port the project makes for itself.</summary>
 		public const int DefaultReadTimeout = 1000;
 
@@ -344,6 +348,18 @@ namespace LanraTro.Rcb4
 		public int GetStartupMotionAddress()
 		{
 			return startupMotionAddress == 0 ? NoMotionAddress : startupMotionAddress;
+		}
+
+		/// <summary>
+		/// ROM address of the first motion slot (0xB80 + 0x800 per slot) that no motion uses.
+		/// </summary>
+		public int GetFreeMotionAddress()
+		{
+			List<int> used = new List<int>();
+			foreach (Motion motion in motionDataCollection.AllValues) used.Add(motion.Address);
+			int address = FirstMotionAddress;
+			while (used.Contains(address)) address += MotionSlotSize;
+			return address;
 		}
 
 		/// <summary>

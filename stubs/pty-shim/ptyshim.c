@@ -4,12 +4,16 @@
  * Load with LD_PRELOAD=.../ptyshim.so. Only calls on a pty that fail the way a pty fails are changed:
  * - ioctl TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC (a pty answers ENOTTY) succeed on a remembered line
  *   state, with CTS, DSR and CD always on;
+ * - ioctl TIOCGSERIAL/TIOCSSERIAL (Mono sets a custom divisor for 625000 and 1250000 baud) succeed,
+ *   reading back a zeroed line description;
  * - tcsetattr with parity asked (a pty drops PARENB, so glibc reports EINVAL) is retried without it.
  * Everything else passes through unchanged.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
+#include <linux/serial.h>
+#include <string.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
 #include <sys/stat.h>
@@ -46,6 +50,8 @@ int ioctl(int fd, unsigned long request, ...)
 	case TIOCMSET: lines = *(int *)arg & (TIOCM_DTR | TIOCM_RTS); return 0;
 	case TIOCMBIS: lines |= *(int *)arg & (TIOCM_DTR | TIOCM_RTS); return 0;
 	case TIOCMBIC: lines &= ~*(int *)arg; return 0;
+	case TIOCGSERIAL: memset(arg, 0, sizeof(struct serial_struct)); return 0;
+	case TIOCSSERIAL: return 0;
 	}
 	errno = e;
 	return r;

@@ -46,7 +46,11 @@ namespace LanraTro.Rcb4.CustomControls
             /// 他のサーボ設定パネルが動くとそれに連動して同じ動きをするようになる。
             /// 現在未実装。
             /// </summary>
-            Link
+            Link,
+            /// <summary>
+            /// トリム値を編集するパネル。ドラッグできず、サーボのパネルの位置に従う
+            /// </summary>
+            Trim
         };
         bool ischecked;
         /// <summary>
