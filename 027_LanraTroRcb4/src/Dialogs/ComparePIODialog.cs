@@ -82,11 +82,11 @@ namespace LanraTro.Rcb4.Dialogs
 			// Even rows are shaded to alternate the row colors. Drawing itself stays default.
 			if(e.ItemIndex % 2 == 0)
 			{
-				e.Item.BackColor = Color.WhiteSmoke;
+				if (e.Item.BackColor != Color.WhiteSmoke) e.Item.BackColor = Color.WhiteSmoke; // Mono repaints on every set
 			}
 			else
 			{
-				e.Item.BackColor = Color.White;
+				if (e.Item.BackColor != Color.White) e.Item.BackColor = Color.White; // Mono repaints on every set
 			}
 			e.DrawDefault = true;
 		}

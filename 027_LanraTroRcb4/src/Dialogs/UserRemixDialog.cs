@@ -289,15 +289,15 @@ namespace LanraTro.Rcb4.Dialogs
                     switch ( servoItem.Mode )
                     {
                         case LanraTro.Rcb4.Ics.ICSBase.Modes.Normal:
-                            e.Item.BackColor = Color.PaleTurquoise;
+                            if (e.Item.BackColor != Color.PaleTurquoise) e.Item.BackColor = Color.PaleTurquoise; // Mono repaints on every set
                             break;
 
                         case LanraTro.Rcb4.Ics.ICSBase.Modes.Extern:
-                            e.Item.BackColor = Color.PaleGreen;
+                            if (e.Item.BackColor != Color.PaleGreen) e.Item.BackColor = Color.PaleGreen; // Mono repaints on every set
                             break;
 
                         default:
-                            e.Item.BackColor = Color.White;
+                            if (e.Item.BackColor != Color.White) e.Item.BackColor = Color.White; // Mono repaints on every set
                             break;
                     }
                 }
