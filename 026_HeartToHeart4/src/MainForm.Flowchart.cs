@@ -190,13 +190,25 @@ namespace HeartToHeart4
 		{
 			// Play goes on from a pause mark (left by Stop or Step), else from the start flag.
 			return Menu("&Run",
-				CanvasCommand("&Play", Resources.PlayHS, Keys.F5, c => c.MotionPlay(false, true)),
-				CanvasCommand("Play &repeatedly", Resources.RepeatHS, Keys.Control | Keys.F5, c => c.MotionPlay(true, true)),
-				CanvasCommand("&Step", Resources.DataContainer_MoveNextHS, Keys.F10, c => c.MotionStepPlay()),
+				CanvasCommand("&Play", Resources.PlayHS, Keys.F5, c => OnBoard(() => c.MotionPlay(false, true))),
+				CanvasCommand("Play &repeatedly", Resources.RepeatHS, Keys.Control | Keys.F5, c => OnBoard(() => c.MotionPlay(true, true))),
+				CanvasCommand("&Step", Resources.DataContainer_MoveNextHS, Keys.F10, c => OnBoard(() => c.MotionStepPlay())),
 				CanvasCommand("S&top", Resources.StopHS, Keys.Shift | Keys.F5, c => c.MotionStop()),
 				CanvasCommand("&Clear pause marks", Resources.PauseHS, Keys.None, c => c.DePause()),
 				new ToolStripSeparator(),
 				DocumentCommand("Make &motion", null, Keys.Control | Keys.M, MakeMotion));
+		}
+
+		/// <summary>Runs the steps on the board, or reports that its port is closed (the steps send nothing then).</summary>
+		private void OnBoard(Action run)
+		{
+			if (ComPort != null && ComPort.IsOpen)
+			{
+				run();
+				return;
+			}
+			MessageWindow.AddMessage(Extensions.Events.TMessageEventArgs.MessageTypes.Error, Resources.ComPortClosed);
+			MessageBox.Show(this, Resources.ComPortClosed, Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		private void ResizeSelected(Canvas canvas)
