@@ -195,7 +195,7 @@ namespace Flowchart.Activity
                     if (items.Count > 0 && Array.IndexOf(items.AllKeys, Path.GetFileNameWithoutExtension(file)) >= 0)
                     {
                         // Only a DLL named exactly after a registered BaseName is skipped, so
-                        // e.g. UserCalc.dll is still read after the step Calc.
+                        // e.g. UCalc.dll is still read after the step Calc (the steps build as DLLs named after their BaseName).
                         continue;
                     }
 
