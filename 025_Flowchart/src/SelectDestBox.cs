@@ -112,5 +112,21 @@ namespace Flowchart
                 }
             }
         }
+
+        /// <summary>
+        /// Makes the line to the chosen step the True line of the base step and its other
+        /// outgoing lines False; with nothing chosen the lines stay as they are.
+        /// </summary>
+        public void SetConnectModes()
+        {
+            if (baseActivity == ActivityBase.Empty || baseActivity == null || SelectedIndex == -1) return;
+            foreach (Line line in baseActivity.Lines)
+            {
+                if (line.From == baseActivity)
+                {
+                    line.ConnectMode = line.To.Text == Text ? Line.ConnectModes.True : Line.ConnectModes.False;
+                }
+            }
+        }
     }
 }

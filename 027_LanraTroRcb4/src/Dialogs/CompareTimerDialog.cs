@@ -131,21 +131,6 @@ namespace LanraTro.Rcb4.Dialogs
 		/// <summary>
 		/// The outgoing line to the chosen step becomes True and every other outgoing line False.
 		/// </summary>
-		private void SetDestination()
-		{
-			if (activeActivity == null || selectDestBox.SelectedIndex == -1)
-			{
-				return;
-			}
-			foreach (Line line in activeActivity.Lines)
-			{
-				if (line.From == activeActivity)
-				{
-					line.ConnectMode = line.To.Text == selectDestBox.Text ? Line.ConnectModes.True : Line.ConnectModes.False;
-				}
-			}
-		}
-
 		private void cancelButton_Click(object sender, EventArgs e)
 		{
 			isCancel = true;
@@ -161,7 +146,7 @@ namespace LanraTro.Rcb4.Dialogs
 			if (this.DialogResult == DialogResult.OK)
 			{
 				SetCommand();
-				SetDestination();
+				selectDestBox.SetConnectModes();
 			}
 		}
 		#endregion

@@ -183,21 +183,6 @@ namespace LanraTro.Rcb4.Dialogs
 		/// <summary>
 		/// The outgoing line to the chosen step becomes True and every other outgoing line False.
 		/// </summary>
-		private void SetDestination()
-		{
-			if (activeActivity == null || selectDestBox.SelectedIndex == -1)
-			{
-				return;
-			}
-			foreach (Line line in activeActivity.Lines)
-			{
-				if (line.From == activeActivity)
-				{
-					line.ConnectMode = line.To.Text == selectDestBox.Text ? Line.ConnectModes.True : Line.ConnectModes.False;
-				}
-			}
-		}
-
 		private void operandSelectBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			varRadioButton.Checked = true;
@@ -223,7 +208,7 @@ namespace LanraTro.Rcb4.Dialogs
 			if (this.DialogResult == DialogResult.OK)
 			{
 				SetCommand();
-				SetDestination();
+				selectDestBox.SetConnectModes();
 			}
 		}
 		#endregion
