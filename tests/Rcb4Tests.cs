@@ -10,20 +10,10 @@ using LanraTro.Rcb4;
 using LanraTro.Rcb4.Dialogs;
 using LanraTro.Rcb4.Ics;
 using Xunit;
+using static UiTesting;
 
 public class Rcb4Tests
 {
-	/// <summary>Runs body on an STA thread, where the dialogs live.</summary>
-	private static void OnUiThread(Action body)
-	{
-		Exception failure = null;
-		Thread ui = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		ui.Join();
-		if (failure != null) throw new Exception(failure.Message, failure);
-	}
-
 	[Fact]
 	public void RunConstFrameServoDecodesInPositionDialogToTheSameServos()
 	{

@@ -10,50 +10,11 @@ using LanraTro.Rcb4;
 using LanraTro.Rcb4.Dialogs;
 using LanraTro.Rcb4.Ics;
 using Xunit;
+using static UiTesting;
 
 /// <summary>The dialogs of the stick mixing, timer, text output, compare value, motion jump and loop steps.</summary>
 public class StepDialogTestsA
 {
-	private static void OnUiThread(Action body)
-	{
-		Exception failure = null;
-		Thread ui = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		ui.Join();
-		if (failure != null) throw new Exception(failure.Message, failure);
-	}
-
-	private static T Field<T>(object o, string name)
-	{
-		return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-	}
-
-	/// <summary>Opens the dialog, lets set change its controls, presses OK and closes it.</summary>
-	private static void PressOk(Form dialog, Action set)
-	{
-		dialog.Show();
-		Application.DoEvents();
-		set();
-		Field<Button>(dialog, "OKButton").PerformClick();
-		dialog.Close();
-	}
-
-	private static string Line(byte[] bytes)
-	{
-		return new ByteList(bytes).CommaText;
-	}
-
-	/// <summary>Reopens a dialog of the same kind on the stored lines and presses OK unchanged.</summary>
-	private static T Reopen<T>(T first, Rcb4 project) where T : Form, new()
-	{
-		T again = new T();
-		typeof(T).GetProperty("Rcb4Settings").SetValue(again, project);
-		((StringList)typeof(T).GetProperty("ProgramCode").GetValue(again)).AddRange((StringList)typeof(T).GetProperty("ProgramCode").GetValue(first));
-		PressOk(again, () => { });
-		return again;
-	}
-
 	[Fact]
 	public void TimerAndMotionJumpStoreTheirOneLineAndReopenWithIt()
 	{

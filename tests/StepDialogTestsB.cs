@@ -8,40 +8,11 @@ using LanraTro.Rcb4;
 using LanraTro.Rcb4.Dialogs;
 using LanraTro.Rcb4.Ics;
 using Xunit;
+using static UiTesting;
 
 /// <summary>The dialogs of the servo parameter, PIO, sound, return, anchor and timer steps.</summary>
 public class StepDialogTestsB
 {
-	private static void OnUiThread(Action body)
-	{
-		Exception failure = null;
-		Thread ui = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		ui.Join();
-		if (failure != null) throw new Exception(failure.Message, failure);
-	}
-
-	private static T Field<T>(object o, string name)
-	{
-		return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-	}
-
-	/// <summary>Opens the dialog, lets set change its controls, presses OK and closes it.</summary>
-	private static void PressOk(Form dialog, Action set)
-	{
-		dialog.Show();
-		Application.DoEvents();
-		set();
-		Field<Button>(dialog, "OKButton").PerformClick();
-		dialog.Close();
-	}
-
-	private static string Line(byte[] bytes)
-	{
-		return new ByteList(bytes).CommaText;
-	}
-
 	[Fact]
 	public void ServoParameterAndSoundWriteTheDeviceSlotAndReopenWithIt()
 	{
