@@ -442,7 +442,7 @@ namespace LanraTro.Rcb4.Dialogs
                     }
                 }
             }
-            hint.Trim(' ');
+            this.hint = hint.Trim(' ');
         }
 
         private void writeToRamButton_Click(object sender, EventArgs e)
@@ -628,6 +628,7 @@ namespace LanraTro.Rcb4.Dialogs
                     }
                 }
             }
+            this.hint = hint.Trim(' ');
 
             // Closing by any route other than the Cancel button counts as OK when this setting is
             // on.

@@ -195,6 +195,8 @@ namespace LanraTro.Rcb4.Dialogs
 					int deviceNo = received[2];
 
 					int index = -1;
+					// The list is made again here, so each servo stands in it once.
+					this.portSelectBox.Items.Clear();
 					foreach (ServoItem item in this.rcb4Settings.ServoConfigParams.AllValues)
 					{
 						if (item.Mode == global::LanraTro.Rcb4.Ics.ICSBase.Modes.Normal
@@ -223,6 +225,7 @@ namespace LanraTro.Rcb4.Dialogs
 					{
 						int deviceNo = channel[0];
 						int index = -1;
+						this.portSelectBox.Items.Clear();
 						foreach (string kv in this.Rcb4Settings.ServoConfigParams)
 						{
 							ServoItem item = this.Rcb4Settings.ServoConfigParams[kv] as ServoItem;
