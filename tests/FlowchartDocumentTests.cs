@@ -156,4 +156,33 @@ public class FlowchartDocumentTests
 			Assert.Equal(coded.ProgramCode.ToStringArray(), pasted.ProgramCode.ToStringArray());
 		});
 	}
+
+	[Fact]
+	public void EditAndRunActOnTheChartWhoseTabIsInFront()
+	{
+		WithMainForm(form =>
+		{
+			DockPanel dock = form.Controls.OfType<DockPanel>().Single();
+			FlowchartForm first = dock.Documents.OfType<FlowchartForm>().Single();
+			Click(form, "&File", "New project");
+			Click(form, "&File", "New &flowchart");
+			Application.DoEvents();
+			FlowchartForm second = dock.Documents.OfType<FlowchartForm>().Single(d => d != first);
+			second.Canvas.LocalActivityInfo = first.Canvas.LocalActivityInfo;
+			foreach (FlowchartForm document in new[] { first, second })
+				Drop(document.Canvas, "CodedStep", 100, 100).MotionFlag = ActivityBase.MotionFlags.Start;
+			Func<FlowchartForm, bool> selected = d => d.Canvas.Activities.AllValues.Cast<ActivityBase>().All(a => a.Checked);
+
+			Click(form, "&Edit", "Select &all");
+			Assert.True(selected(second) && !selected(first));
+			Click(form, "&Run", "Make &motion");
+			Assert.True(second.Motion != null && first.Motion == null);
+			Assert.Contains(second.Motion, MainForm.Rcb4Settings.MotionDataCollection.AllValues);
+
+			// Its tab clicked, the first chart is in front.
+			first.Activate();
+			Click(form, "&Edit", "Select &all");
+			Assert.True(selected(first));
+		});
+	}
 }

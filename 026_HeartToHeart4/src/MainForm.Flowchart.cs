@@ -27,9 +27,17 @@ namespace HeartToHeart4
 		/// <summary>The Edit and Run entries by their keys; a flowchart window handles these keys while it has the focus.</summary>
 		private readonly Dictionary<Keys, ToolStripMenuItem> flowchartKeys = new Dictionary<Keys, ToolStripMenuItem>();
 
+		/// <summary>
+		/// The chart whose tab is in front of the document area. ActiveDocument moves only with
+		/// DockPanelSuite's focus tracking, which is off under Mono.
+		/// </summary>
 		private FlowchartForm ActiveFlowchart
 		{
-			get { return dockPanel.ActiveDocument as FlowchartForm; }
+			get
+			{
+				DockPane pane = dockPanel.ActiveDocumentPane ?? dockPanel.Panes.FirstOrDefault(p => p.DockState == DockState.Document);
+				return (pane == null ? null : pane.ActiveContent as FlowchartForm) ?? dockPanel.ActiveDocument as FlowchartForm;
+			}
 		}
 
 		private FlowchartForm[] Flowcharts
