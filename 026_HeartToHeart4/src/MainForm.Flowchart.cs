@@ -187,7 +187,8 @@ namespace HeartToHeart4
 				Option("&Flag mode", Resources.Flag_redHS, Keys.Control | Keys.D2, c => c.EditMode = Canvas.EditModes.Flag, c => c.EditMode == Canvas.EditModes.Flag),
 				Option("C&onnect mode", Resources.RelationshipsHS, Keys.Control | Keys.D3, c => c.EditMode = Canvas.EditModes.Connect, c => c.EditMode == Canvas.EditModes.Connect),
 				Option("Branc&h mode", Resources.BranchHS, Keys.Control | Keys.D4, c => c.EditMode = Canvas.EditModes.ConnectBranch, c => c.EditMode == Canvas.EditModes.ConnectBranch),
-				Menu("&Line type", Enum.GetValues(typeof(Canvas.LineTypes)).Cast<Canvas.LineTypes>()
+				// The Canvas draws no lines of the Crank type.
+				Menu("&Line type", new[] { Canvas.LineTypes.Straight, Canvas.LineTypes.Curve }
 					.Select(type => Option(type.ToString(), null, Keys.None, c => c.LineType = type, c => c.LineType == type)).ToArray()),
 				Option("Show gri&d", Resources.ShowGridlines2HS, Keys.None, c => c.ShowGrid = !c.ShowGrid, c => c.ShowGrid),
 				Menu(Resources.GridSize, new[] { 4, 8, 16, 32 }
