@@ -1253,16 +1253,16 @@ namespace HeartToHeart4
                     SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
 
                 // A drag starts only once the pointer leaves the system drag rectangle centred on
-                // the press point. The press point is then reset, so one press starts at most one
-                // drag.
+                // the press point. The press point is reset before the drag starts, so one press
+                // starts at most one drag, also when DoDragDrop raises MouseMove before it returns.
                 if (!newRect.Contains(e.X, e.Y))
                 {
                     ListView listView = sender as ListView;
+                    mouseDownPoint = Point.Empty;
                     if (listView.SelectedItems.Count > 0)
                     {
                         listView.DoDragDrop(listView.SelectedItems, DragDropEffects.All);
                     }
-                    mouseDownPoint = Point.Empty;
                 }
             }
         }
