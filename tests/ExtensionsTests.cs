@@ -80,7 +80,7 @@ public class ExtensionsTests
 	{
 		Assert.Equal(new byte[] { 0x01, 0x02 }, ByteConverter.Int16ToByteArray(513));
 		Assert.Equal(1948, ByteConverter.ByteArrayToInt16(0x9C, 0x07));
-		Assert.Equal(-1, ByteConverter.ByteArrayToInt16(0xFF, 0xFF));
+		Assert.Equal(0xFFFF, ByteConverter.ByteArrayToInt16(0xFF, 0xFF));
 		Assert.Equal(0xFFFF, new byte[] { 0xFF, 0xFF }.ByteArrayToInt());
 		Assert.Equal(64, ByteConverter.ByteArrayToInt32(new byte[] { 0x40, 0x00, 0x00 }));
 		Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, ByteConverter.IntToByteArray(0x12345678));

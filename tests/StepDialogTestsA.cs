@@ -105,7 +105,7 @@ public class StepDialogTestsA
 			ByteList sub = new ByteList(), jump = new ByteList();
 			sub.CommaText = cmp.ProgramCode[0];
 			jump.CommaText = cmp.ProgramCode[1];
-			Assert.Equal(new[] { 9, 7, 1124, -300 }, new[] { sub.Count, sub[1], sub[3, 3].ByteArrayToInt(), ByteConverter.ByteArrayToInt16(sub[6, 2]) });
+			Assert.Equal(new[] { 9, 7, 1124, -300 }, new[] { sub.Count, sub[1], sub[3, 3].ByteArrayToInt(), (short)ByteConverter.ByteArrayToInt16(sub[6, 2]) });
 			Assert.Equal(new[] { 7, 11, 15 }, new[] { jump.Count, jump[1], jump[5] });
 			Assert.Equal(new[] { Flowchart.Line.ConnectModes.False, Flowchart.Line.ConnectModes.True }, new[] { toA.ConnectMode, toB.ConnectMode });
 			Assert.Equal("U02 >= -300", cmp.Hint);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -129,6 +130,27 @@ public class StepDialogTestsB
 			Application.DoEvents();
 			ret.Close();
 			Assert.Equal(DialogResult.OK, ret.DialogResult);
+		});
+	}
+
+	[Fact]
+	public void UserRemixReopensASourceSetToOffAndKeepsBothLines()
+	{
+		Rcb4 project = new Rcb4();
+		project.GetServoData("Servo00").Mode = project.GetServoData("Servo01").Mode = ICSBase.Modes.Normal;
+		string[] stored = { "13,0,19,14,0,0,100,68,10,255,255,1,223", "13,0,19,14,1,0,106,68,251,255,255,1,215" };
+		OnUiThread(() =>
+		{
+			UserRemixDialog dialog = new UserRemixDialog { Rcb4Settings = project };
+			foreach (string line in stored)
+				dialog.ProgramCode.Add(line);
+			PressOk(dialog, () =>
+			{
+				ListViewItem servo = Field<ListView>(dialog, "mixSettingListView1").Items.Cast<ListViewItem>()
+					.Concat(Field<ListView>(dialog, "mixSettingListView2").Items.Cast<ListViewItem>()).Single(i => i.Text == "Servo01");
+				Assert.Equal(new[] { "U05", "-5", "OFF" }, new[] { servo.SubItems[2].Text, servo.SubItems[3].Text, servo.SubItems[4].Text });
+			});
+			Assert.Equal(stored, dialog.ProgramCode.ToStringArray());
 		});
 	}
 }

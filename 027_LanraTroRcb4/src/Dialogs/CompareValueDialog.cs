@@ -102,7 +102,7 @@ namespace LanraTro.Rcb4.Dialogs
 					}
 					else
 					{
-						valueUpDown.Value = sub.Count == 8 ? (sbyte)sub[6] : ByteConverter.ByteArrayToInt16(sub[6, 2]);
+						valueUpDown.Value = sub.Count == 8 ? (sbyte)sub[6] : (short)ByteConverter.ByteArrayToInt16(sub[6, 2]);
 					}
 					compSelectBox.SelectedItem = Command.GetCompareSymbol(Command.ByteToCalcTypes(jump[5]));
 					// Rebuilds the hint from the restored controls.

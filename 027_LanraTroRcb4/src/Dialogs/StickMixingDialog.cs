@@ -88,9 +88,9 @@ namespace LanraTro.Rcb4.Dialogs
 				{
 					int stick = ByteConverter.ByteArrayToInt(bl[1][6, 2]) - PA1;
 					stickSelectBox.SelectedIndex = stick >= 0 && stick < 4 ? stick : -1;
-					int rate = ByteConverter.ByteArrayToInt16(bl[2][6, 2]);
+					int rate = (short)ByteConverter.ByteArrayToInt16(bl[2][6, 2]);
 					rateUpDown.Value = Math.Max(Math.Min(rate, rateUpDown.Maximum), rateUpDown.Minimum);
-					centreUpDown.Value = Math.Max(Math.Min(ByteConverter.ByteArrayToInt16(bl[3][6, 2]) + Centre * rate, centreUpDown.Maximum), centreUpDown.Minimum);
+					centreUpDown.Value = Math.Max(Math.Min((short)ByteConverter.ByteArrayToInt16(bl[3][6, 2]) + Centre * rate, centreUpDown.Maximum), centreUpDown.Minimum);
 					foreach (ServoItem item in servoSelectBox.Items)
 					{
 						if (item.RamAddress + PositionOffset == ByteConverter.ByteArrayToInt(bl[4][3, 3]))

@@ -64,8 +64,8 @@ namespace LanraTro.Rcb4.Ics
         /// ボタン 押されていると0，離されていると1
         /// </summary>
         public int ButtonValue { get { return ByteConverter.ByteArrayToInt16(new byte[] { this.Data[4], this.Data[5] }); }
-            // The getter reads the same two bytes through ByteArrayToInt16, so it gives a signed
-            // result when bit 15 of the value is set.
+            // The getter reads the same two bytes through ByteArrayToInt16, so it gives the
+            // unsigned 16-bit value.
             set
             {
                 // Low byte goes first in Data[4] and the high byte in Data[5]; anything above 16

@@ -31,11 +31,11 @@ namespace Extensions.Converter
 		}
 
 		/// <summary>
-		/// 先頭2バイトを符号付き16ビット値に変換します。3バイト目以降は無視します。
+		/// 先頭2バイトを符号なし16ビット値に変換します。3バイト目以降は無視します。符号付きの値は(short)で得ます。
 		/// </summary>
 		public static int ByteArrayToInt16(params byte[] bytes)
 		{
-			return (short)(bytes[0] | (bytes[1] << 8));
+			return bytes[0] | (bytes[1] << 8);
 		}
 
 		/// <summary>
