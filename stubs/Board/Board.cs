@@ -4,6 +4,7 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Text;
 
 namespace StandIn
@@ -112,9 +113,11 @@ namespace StandIn
 				default:
 					return;
 			}
-			Send(code, new byte[] { ACK }, 0, 1);
-			// The stand-in's servos arrive at once, so the completion reply follows the ack.
-			if (code >= RUN_CONST_FRAME && code <= LINK_HOLD) Send(code, new byte[] { ACK, 0, 0, 0, 0 }, 0, 5);
+			byte[] reply = Frame(code, new byte[] { ACK }, 0, 1);
+			// The stand-in's servos arrive at once, so the completion reply follows the ack in the
+			// same write: a caller that does not wait for it finds it discarded by its next command.
+			if (code >= RUN_CONST_FRAME && code <= LINK_HOLD) reply = reply.Concat(Frame(code, new byte[] { ACK, 0, 0, 0, 0 }, 0, 5)).ToArray();
+			port.Write(reply, 0, reply.Length);
 		}
 
 		/// <summary>
@@ -182,12 +185,18 @@ namespace StandIn
 		/// <summary>Sends [length, code, payload…, check byte].</summary>
 		static void Send(byte code, byte[] payload, int offset, int count)
 		{
+			byte[] r = Frame(code, payload, offset, count);
+			port.Write(r, 0, r.Length);
+		}
+
+		static byte[] Frame(byte code, byte[] payload, int offset, int count)
+		{
 			byte[] r = new byte[count + 3];
 			r[0] = (byte)r.Length;
 			r[1] = code;
 			Array.Copy(payload, offset, r, 2, count);
 			r[r.Length - 1] = (byte)Sum(r, r.Length - 1);
-			port.Write(r, 0, r.Length);
+			return r;
 		}
 	}
 }
