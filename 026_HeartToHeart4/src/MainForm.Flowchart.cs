@@ -26,6 +26,10 @@ namespace HeartToHeart4
 	{
 		/// <summary>The Edit and Run entries by their keys; a flowchart window handles these keys while it has the focus.</summary>
 		private readonly Dictionary<Keys, ToolStripMenuItem> flowchartKeys = new Dictionary<Keys, ToolStripMenuItem>();
+		/// <summary>The chart whose steps run on the board now, null while none does.</summary>
+		private Canvas playingCanvas;
+		/// <summary>A window whose close was asked for during a play: it closes once the play has returned.</summary>
+		private Form closeAfterPlay;
 
 		/// <summary>
 		/// The chart whose tab is in front of the document area. ActiveDocument moves only with
@@ -68,7 +72,13 @@ namespace HeartToHeart4
 
 		private FlowchartForm NewFlowchart()
 		{
-			return new FlowchartForm(flowchartKeys);
+			FlowchartForm document = new FlowchartForm(flowchartKeys);
+			document.FormClosing += (s, e) =>
+			{
+				if (playingCanvas == document.Canvas)
+					StopPlayBeforeClose(document, e);
+			};
+			return document;
 		}
 
 		private void OpenFlowchart()
@@ -199,25 +209,53 @@ namespace HeartToHeart4
 		{
 			// Play goes on from a pause mark (left by Stop or Step), else from the start flag.
 			return Menu("&Run",
-				CanvasCommand("&Play", Resources.PlayHS, Keys.F5, c => OnBoard(() => c.MotionPlay(false, true))),
-				CanvasCommand("Play &repeatedly", Resources.RepeatHS, Keys.Control | Keys.F5, c => OnBoard(() => c.MotionPlay(true, true))),
-				CanvasCommand("&Step", Resources.DataContainer_MoveNextHS, Keys.F10, c => OnBoard(() => c.MotionStepPlay())),
+				CanvasCommand("&Play", Resources.PlayHS, Keys.F5, c => OnBoard(c, () => c.MotionPlay(false, true))),
+				CanvasCommand("Play &repeatedly", Resources.RepeatHS, Keys.Control | Keys.F5, c => OnBoard(c, () => c.MotionPlay(true, true))),
+				CanvasCommand("&Step", Resources.DataContainer_MoveNextHS, Keys.F10, c => OnBoard(c, () => c.MotionStepPlay())),
 				CanvasCommand("S&top", Resources.StopHS, Keys.Shift | Keys.F5, c => c.MotionStop()),
 				CanvasCommand("&Clear pause marks", Resources.PauseHS, Keys.None, c => c.DePause()),
 				new ToolStripSeparator(),
 				DocumentCommand("Make &motion", null, Keys.Control | Keys.M, MakeMotion));
 		}
 
-		/// <summary>Runs the steps on the board, or reports that its port is closed (the steps send nothing then).</summary>
-		private void OnBoard(Action run)
+		/// <summary>
+		/// Runs the steps of <paramref name="canvas"/> on the board, or reports that its port is
+		/// closed (the steps send nothing then). A run given while one plays (its keys and menus are
+		/// handled inside the play's DoEvents) does nothing.
+		/// </summary>
+		private void OnBoard(Canvas canvas, Action run)
 		{
+			if (playingCanvas != null)
+				return;
 			if (ComPort != null && ComPort.IsOpen)
 			{
-				run();
+				playingCanvas = canvas;
+				try
+				{
+					run();
+				}
+				finally
+				{
+					playingCanvas = null;
+				}
+				// The close runs from the main message loop, not from inside the play's DoEvents.
+				if (closeAfterPlay != null)
+				{
+					BeginInvoke((Action)closeAfterPlay.Close);
+					closeAfterPlay = null;
+				}
 				return;
 			}
 			MessageWindow.AddMessage(Extensions.Events.TMessageEventArgs.MessageTypes.Error, Resources.ComPortClosed);
 			MessageBox.Show(this, Resources.ComPortClosed, Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		/// <summary>Stops the play and cancels the close of <paramref name="form"/>; it closes again once the play has returned to OnBoard.</summary>
+		private void StopPlayBeforeClose(Form form, FormClosingEventArgs e)
+		{
+			playingCanvas.MotionStop();
+			closeAfterPlay = form;
+			e.Cancel = true;
 		}
 
 		private void ResizeSelected(Canvas canvas)

@@ -263,6 +263,8 @@ namespace HeartToHeart4
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);
+			if (!e.Cancel && playingCanvas != null)
+				StopPlayBeforeClose(this, e);
 			if (!e.Cancel && !ConfirmSaveFlowcharts())
 				e.Cancel = true;
 			if (!e.Cancel && !ConfirmSaveProject(Resources.ConfirmSaveProjectWithClosing))
