@@ -11,6 +11,7 @@ using Flowchart;
 using Flowchart.Activity;
 using HeartToHeart4;
 using LanraTro.Rcb4;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 /// <summary>
@@ -74,6 +75,28 @@ public class BoardFixture : IDisposable
 	}
 }
 
+/// <summary>A step that gives a user's commands the first time a play runs it, and counts how deep plays nest.</summary>
+public class UserDuringPlayStep : ActivityBase, IActivity
+{
+	public static Action During;
+	public static int Runs, Depth, MaxDepth;
+	public string BaseName { get { return "UserDuringPlayStep"; } }
+	public string Description { get { return "user"; } }
+	public string Group { get { return "Other"; } }
+	public object Clone() { return new UserDuringPlayStep(); }
+	public DialogResult ShowDialog() { return DialogResult.OK; }
+
+	public override ActivityBase Run()
+	{
+		MaxDepth = Math.Max(MaxDepth, ++Depth);
+		if (++Runs == 1)
+			During();
+		Depth--;
+		// Plays forever until stopped; a play left running ends after 100 runs.
+		return Runs > 100 ? Empty : this;
+	}
+}
+
 /// <summary>MainForm's members are static: these run apart from the other classes.</summary>
 [CollectionDefinition("Board", DisableParallelization = true)]
 public class BoardCollection : ICollectionFixture<BoardFixture> { }
@@ -115,13 +138,17 @@ public class BoardTests
 						button.PerformClick();
 						Assert.True(MainForm.ComPort.IsOpen);
 						Assert.Equal(board.Port, MainForm.SystemEnv.ComPortName);
+						form.FormClosing += (s, e) =>
+						{
+							MainForm.SystemEnv.ComPortName = name;
+							MainForm.SystemEnv.ComBaudRate = rate;
+						};
 						body(form, button);
 					}
 					finally
 					{
-						MainForm.SystemEnv.ComPortName = name;
-						MainForm.SystemEnv.ComBaudRate = rate;
-						form.Close();
+						if (!form.IsDisposed)
+							form.Close();
 					}
 				}
 			}
@@ -198,5 +225,46 @@ public class BoardTests
 		{
 			project.ComPort.Close();
 		}
+	}
+
+	private static void Click(MainForm form, params string[] path)
+	{
+		ToolStripMenuItem item = null;
+		foreach (string text in path)
+			item = (item == null ? form.MainMenuStrip.Items : item.DropDownItems).OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+		item.PerformClick();
+	}
+
+	[BoardFact]
+	public void PlayGivenDuringAPlayDoesNothingAndExitStopsThePlayBeforeClosing()
+	{
+		WithProgram((form, button) =>
+		{
+			Click(form, "&File", "New &flowchart");
+			Application.DoEvents();
+			Canvas canvas = form.Controls.OfType<DockPanel>().Single().Documents.OfType<FlowchartForm>().Single().Canvas;
+			canvas.LocalActivityInfo = new ActivityInfo();
+			canvas.LocalActivityInfo.Items.Add("UserDuringPlayStep", new UserDuringPlayStep());
+			canvas.LocalActivityInfo.ImagePath.Add("UserDuringPlayStep", 0);
+			canvas.GenerateActivity("UserDuringPlayStep", new Point(10, 10));
+			bool closedDuringPlay = true;
+			UserDuringPlayStep.Runs = UserDuringPlayStep.MaxDepth = 0;
+			UserDuringPlayStep.During = () =>
+			{
+				Click(form, "&Run", "&Play");
+				Click(form, "&File", "E&xit");
+				closedDuringPlay = form.IsDisposed || !form.Visible;
+			};
+
+			Click(form, "&Run", "&Play");
+			Assert.Equal(1, UserDuringPlayStep.MaxDepth);
+			Assert.True(UserDuringPlayStep.Runs < 100);
+			Assert.False(closedDuringPlay);
+			Assert.True(MainForm.ComPort.IsOpen);
+			// The close comes again from the message loop once the play has returned.
+			Application.DoEvents();
+			Assert.True(form.IsDisposed || !form.Visible);
+			Assert.False(MainForm.ComPort.IsOpen);
+		});
 	}
 }
