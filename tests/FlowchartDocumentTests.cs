@@ -185,4 +185,17 @@ public class FlowchartDocumentTests
 			Assert.True(selected(first));
 		});
 	}
+
+	[Fact]
+	public void LineTypeMenuOffersOnlyTheTypesTheCanvasDraws()
+	{
+		WithMainForm(form =>
+		{
+			ToolStripMenuItem edit = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Edit");
+			ToolStripMenuItem lineType = edit.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Line type");
+			Assert.Equal(new[] { "Straight", "Curve" }, lineType.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+			Click(form, "&Edit", "&Line type", "Curve");
+			Assert.Equal(Canvas.LineTypes.Curve, ActiveCanvas(form).LineType);
+		});
+	}
 }
