@@ -13,6 +13,7 @@ using HeartToHeart4;
 using LanraTro.Rcb4;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static UiTesting;
 
 /// <summary>
 /// A board test. Mono's SerialPort opens the stand-in's pty only with stubs/pty-shim preloaded in
@@ -225,14 +226,6 @@ public class BoardTests
 		{
 			project.ComPort.Close();
 		}
-	}
-
-	private static void Click(MainForm form, params string[] path)
-	{
-		ToolStripMenuItem item = null;
-		foreach (string text in path)
-			item = (item == null ? form.MainMenuStrip.Items : item.DropDownItems).OfType<ToolStripMenuItem>().Single(i => i.Text == text);
-		item.PerformClick();
 	}
 
 	[BoardFact]

@@ -10,6 +10,7 @@ using Flowchart.Activity;
 using HeartToHeart4;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static UiTesting;
 
 /// <summary>A step whose constructor writes its code, as Ret's does (Ret is not built for the tests).</summary>
 public class CodedStep : ActivityBase, IActivity
@@ -59,18 +60,6 @@ public class FlowchartDocumentTests
 		ui.Join();
 		if (failure != null)
 			throw failure;
-	}
-
-	private static void Click(MainForm form, params string[] path)
-	{
-		ToolStripItemCollection items = form.MainMenuStrip.Items;
-		ToolStripMenuItem item = null;
-		foreach (string text in path)
-		{
-			item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
-			items = item.DropDownItems;
-		}
-		item.PerformClick();
 	}
 
 	private static Canvas ActiveCanvas(MainForm form)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -31,6 +32,19 @@ public static class UiTesting
 		set();
 		Field<Button>(dialog, "OKButton").PerformClick();
 		dialog.Close();
+	}
+
+	/// <summary>Clicks the menu entry at <paramref name="path"/> of the form's main menu.</summary>
+	public static void Click(Form form, params string[] path)
+	{
+		ToolStripItemCollection items = form.MainMenuStrip.Items;
+		ToolStripMenuItem item = null;
+		foreach (string text in path)
+		{
+			item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+			items = item.DropDownItems;
+		}
+		item.PerformClick();
 	}
 
 	public static string Line(byte[] bytes)
