@@ -76,8 +76,13 @@ namespace AnyString
                     // Copies from offset 6 up to, but not including, the final byte; with 12 bytes
                     // that takes 5 bytes, indexes 6 through 10.
                     Sdat.Bytes = Rdat[6, ((List<byte>)Rdat).Count - 7];
+                    string strMsg = string.Empty;
+                    for(int i = 6; i < ((List<byte>)Rdat).Count - 1; i++)
+                    {
+                        strMsg += Convert.ToChar(((List<byte>)Rdat)[i]);
+                    }
                     new LanraTro.Rcb4.Dialogs.AnyStringDialog() {
-                        AnyStringData = Sdat.CommaText
+                        AnyStringData = strMsg
                     }.ShowDialog();
                 }
             }
