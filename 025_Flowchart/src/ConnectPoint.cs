@@ -210,11 +210,11 @@ namespace Flowchart
 			this.connectorRectangles[0].Resize(new Rectangle(centerX - centralize, 0 , this.connectorSize, this.connectorSize));
 			// The bottom connector is inset by size + 1 so it is drawn inside the rectangle.
 			this.connectorRectangles[1].Resize(new Rectangle(centerX - centralize, rect.Height - this.connectorSize - 1, connectorSize, connectorSize));
-			// Entries i and i+1 form a left/right pair at height centerY*(i-1) minus half the
-			// size. The pair at i=2 sits 1 step down and the pair at i=4 sits 3 steps down.
+			// Entries i and i+1 form a left/right pair at height centerY*(i/2) minus half the
+			// size. The pair at i=2 sits 1 step down and the pair at i=4 sits 2 steps down.
 			for(int i = 2; i < this.connectorRectangles.Count; i += 2){
-				this.connectorRectangles[i].Resize(new Rectangle(0, centerY * (i - 1) - centralize, connectorSize, connectorSize));
-				this.connectorRectangles[i + 1].Resize(new Rectangle(rect.Width - this.connectorSize - 1, centerY * (i - 1) - centralize, connectorSize, connectorSize));
+				this.connectorRectangles[i].Resize(new Rectangle(0, centerY * (i / 2) - centralize, connectorSize, connectorSize));
+				this.connectorRectangles[i + 1].Resize(new Rectangle(rect.Width - this.connectorSize - 1, centerY * (i / 2) - centralize, connectorSize, connectorSize));
 			}
 		}
 		
