@@ -296,11 +296,11 @@ namespace HeartToHeart4.Common
                 }
                 else
                 {
-                    commonProjectPath = Path.Combine(CommonDataPath, Resources.Folder_Motions);
+                    commonProjectPath = Path.Combine(CommonDataPath, Resources.Folder_Projects);
                 }
             }
         }
-        private string commonProjectPath = Path.Combine(CommonDataPath, Resources.Folder_Motions);
+        private string commonProjectPath = Path.Combine(CommonDataPath, Resources.Folder_Projects);
 
         public string CommonLogPath
         {
