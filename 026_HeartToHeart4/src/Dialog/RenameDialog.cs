@@ -94,7 +94,7 @@ namespace HeartToHeart4.Dialog
 			}
 
 			// 禁止文字チェック
-			if( ( "\\" ).IndexOf( e.KeyChar ) < 0 )
+			if( char.IsControl( e.KeyChar ) || System.Array.IndexOf( invalidChars, e.KeyChar ) < 0 )
 			{
 				e.Handled = false;
 				return;
