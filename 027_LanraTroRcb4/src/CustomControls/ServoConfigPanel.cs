@@ -144,8 +144,10 @@ namespace LanraTro.Rcb4.CustomControls
 
                 // The display ranges are rebuilt from the current offset and limits, e.g. (15500 -
                 // 7500) * 0.1 = 800 and (-500 - 7500) * 0.1 = -800.
+                posUpDown.ValueChanged -= posUpDown_ValueChanged;
                 posUpDown.Maximum = (_maximum - _offset) * ratio;
                 posUpDown.Minimum = (_minimum - _offset) * ratio;
+                posUpDown.ValueChanged += posUpDown_ValueChanged;
                 posScrollBar.Maximum = (int)posUpDown.Maximum;
                 posScrollBar.Minimum = (int)posUpDown.Minimum;
                 posUpDown.DecimalPlaces = 0;
@@ -153,6 +155,7 @@ namespace LanraTro.Rcb4.CustomControls
                 // 2.5 gives an increment of 3.
                 if (ratio > 1)
                     posUpDown.Increment = Math.Ceiling(Math.Abs(ratio));
+                Position = position;
             }
         }
 
@@ -326,12 +329,11 @@ namespace LanraTro.Rcb4.CustomControls
 
             posUpDown.MouseDown += new MouseEventHandler(posUpDown_MouseDown);
 
+            Offset = panel.Offset;
             Maximum = panel.Maximum;
             Minimum = panel.Minimum;
-            Offset = panel.Offset;
-            // The ratio is copied straight into the field, so the Ratio setter's clamping and
-            // range rebuild do not run here.
-            ratio = panel.ratio;
+            // The ratio is copied through the Ratio setter, so the display ranges are rebuilt.
+            Ratio = panel.ratio;
 
             this.ForeColor = panel.ForeColor;
             this.BackColor = panel.BackColor;
@@ -728,6 +730,7 @@ namespace LanraTro.Rcb4.CustomControls
             // ServoConfigPanel
             // 
             this.BackColor = System.Drawing.SystemColors.Control;
+            this.ContextMenuStrip = this.contextMenu;
             this.Controls.Add(this.posScrollBar);
             this.Controls.Add(this.posUpDown);
             this.Controls.Add(this.infoLabel);
