@@ -166,9 +166,10 @@ namespace LanraTro.Rcb4.Dialogs
 
 		private void CalibrateADDialog_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// This runs on every close, Cancel included, so ProgramCode always reflects the ticks
-			// at closing.
-			SetCommand();
+			// This runs on every close except Cancel, so ProgramCode reflects the ticks at closing
+			// unless Cancel was clicked.
+			if (!isCancel)
+				SetCommand();
 			// With this setting, closing by the title bar counts as OK unless Cancel was clicked.
 			if (rcb4Settings.UseExitButtonAsOkButton && !isCancel)
 			{
