@@ -241,9 +241,9 @@ namespace LanraTro.Rcb4.Dialogs
                 parse = 0;
             }
 
-            // Unparsable text gives 0. The up-down accepts only -1023..1023, and a value outside
-            // that range makes the Value setter throw ArgumentOutOfRangeException.
-            this.refValueUpDown.Value = (decimal)parse;
+            // Unparsable text gives 0. The up-down accepts only -1023..1023, so a value outside
+            // that range is clamped to the nearest limit.
+            this.refValueUpDown.Value = Math.Max(this.refValueUpDown.Minimum, Math.Min(this.refValueUpDown.Maximum, (decimal)parse));
         }
 
         private void syncTimer_Tick(object sender, EventArgs e)
@@ -279,6 +279,7 @@ namespace LanraTro.Rcb4.Dialogs
             if (!Command.Synchronize(this.rcb4Settings.ComPort, command.Bytes, ref receive))
             {
                 this.syncCheckBox.Checked = false;
+                this.syncTimer.Enabled = false;
                 truthBoxNull();
                 return;
             }
