@@ -234,6 +234,7 @@ namespace LanraTro.Rcb4.Dialogs
 				else
 				{
 					pioDir.SetPioValue(i+1,false);
+					pioVal.SetPioValue(i+1,false);
 					dirmsg += "-";
 					valmsg += "-";
 				}
@@ -317,6 +318,7 @@ namespace LanraTro.Rcb4.Dialogs
 		{
 			(selectPioValueComboBox.Tag as ListViewItem.ListViewSubItem).Text =
 				selectPioValueComboBox.Text;
+			SetCommand();
 			selectPioValueComboBox.Dispose();
 		}
 
