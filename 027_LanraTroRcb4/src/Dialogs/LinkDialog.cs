@@ -89,6 +89,7 @@ namespace LanraTro.Rcb4.Dialogs
 				if(result == DialogResult.Yes)
 				{
 					this.saveButton_Click(this, new EventArgs());
+					e.Cancel = !isSaved;
 				}
 				else if(result == DialogResult.Cancel)
 				{
@@ -417,7 +418,7 @@ namespace LanraTro.Rcb4.Dialogs
 									try
 									{
 										ServoConfigPanel panel =control as ServoConfigPanel;
-										LinkItem item = this.selectedLink.LinkCollection[panel.InfoText] as LinkItem;
+										LinkItem item = link.LinkCollection[panel.InfoText] as LinkItem;
 										panel.Position = item.Position;
 									}
 									catch
