@@ -629,7 +629,6 @@ namespace LanraTro.Rcb4.Dialogs {
 					teachButton_Click(this, new EventArgs());
 					break;
 				case Keys.F:
-					relaxButton.Checked = !relaxButton.Checked;
 					relaxButton_Click(this, new EventArgs());
 					break;
 				case Keys.R:
@@ -764,6 +763,7 @@ namespace LanraTro.Rcb4.Dialogs {
 			LinkDialog dialog = new LinkDialog();
 			dialog.Rcb4Settings = rcb4Settings;
 
+			Link previousLink = selectedLink;
 			selectedLink = new Link();
 			foreach (Control c in positionPanel.Controls) {
 				if ((c is ServoConfigPanel)) {
@@ -794,9 +794,7 @@ namespace LanraTro.Rcb4.Dialogs {
 				}
 				linkSelectionBox.SelectedIndex = 0;
 			} else {
-				if (selectedLink == null) {
-					selectedLink = null;
-				}
+				selectedLink = previousLink;
 			}
 		}
 		#endregion
