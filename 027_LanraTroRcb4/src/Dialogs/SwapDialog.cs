@@ -239,6 +239,7 @@ namespace LanraTro.Rcb4.Dialogs
 
 		private void RadioButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			( sender as RadioButton ).Checked = true;
 			this.SetCommand();
 		}
 
