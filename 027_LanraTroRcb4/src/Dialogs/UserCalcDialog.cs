@@ -399,13 +399,15 @@ namespace LanraTro.Rcb4.Dialogs
 				}
 			}
 			else if( paRadioButton.Checked ) {
-				// PA1～PA4：850～853
-				adr_dest = 850 + paSelectBox.SelectedIndex;
-				param = counterComboBox.Text;
-				adr_src = GetCounterAddress( counterComboBox.SelectedIndex );
-				// PA names are one-based, while paSelectBox indexes are zero-based.
-				item = string.Format( "PA{0}", paSelectBox.SelectedIndex + 1 );
-				val = item;
+				if( paSelectBox.SelectedIndex != -1 ) {
+					// PA1～PA4：850～853
+					adr_dest = 850 + paSelectBox.SelectedIndex;
+					param = counterComboBox.Text;
+					adr_src = GetCounterAddress( counterComboBox.SelectedIndex );
+					// PA names are one-based, while paSelectBox indexes are zero-based.
+					item = string.Format( "PA{0}", paSelectBox.SelectedIndex + 1 );
+					val = item;
+				}
 			}
 			else if( counterRadioButton.Checked ) {
 				if( counterSelectBox.SelectedIndex != -1 ) {
@@ -947,6 +949,7 @@ namespace LanraTro.Rcb4.Dialogs
 			this.paRadioButton.TabStop = true;
 			this.paRadioButton.Tag = "1";
 			this.paRadioButton.UseVisualStyleBackColor = true;
+			this.paRadioButton.CheckedChanged += new System.EventHandler(this.RadioButton_CheckedChanged);
 			// 
 			// groupBox3
 			// 
