@@ -88,11 +88,11 @@ namespace LanraTro.Rcb4.Dialogs
                 Extensions.Collections.ByteList cmd = new Extensions.Collections.ByteList();
                 cmd.CommaText = str;
                 // Only commands of exactly 13 bytes count as mixing commands; other lines are
-                // ignored here. Byte 4 is the device number, and Add throws if two such commands
-                // share it.
+                // ignored here. Byte 4 is the device number; if two such commands share it, the
+                // later one is kept.
                 if ( cmd.Count == 13 )
                 {
-                    mixingStructure.Add(cmd[4], cmd as Extensions.Collections.ByteList);
+                    mixingStructure[cmd[4]] = cmd as Extensions.Collections.ByteList;
                 }
             }
 
