@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Extensions.Collections;
 using Extensions.Converter;
 using LanraTro.Rcb4;
+using LanraTro.Rcb4.CustomControls;
 using LanraTro.Rcb4.Dialogs;
 using LanraTro.Rcb4.Ics;
 using Xunit;
@@ -151,6 +152,46 @@ public class StepDialogTestsB
 				Assert.Equal(new[] { "U05", "-5", "OFF" }, new[] { servo.SubItems[2].Text, servo.SubItems[3].Text, servo.SubItems[4].Text });
 			});
 			Assert.Equal(stored, dialog.ProgramCode.ToStringArray());
+
+			// Two lines for one device number: the list loads with the later one.
+			UserRemixDialog shared = new UserRemixDialog { Rcb4Settings = project };
+			shared.ProgramCode.AddRange(new[] { stored[0], stored[1].Replace("13,0,19,14,1,", "13,0,19,14,0,") });
+			PressOk(shared, () => Assert.Equal("U05", Field<ListView>(shared, "mixSettingListView1").Items.Cast<ListViewItem>()
+				.Concat(Field<ListView>(shared, "mixSettingListView2").Items.Cast<ListViewItem>()).Single(i => i.Text == "Servo00").SubItems[2].Text));
+		});
+	}
+
+	[Fact]
+	public void ServoPanelKeepsItsPositionAndRescalesWhenTheDisplayRateChanges()
+	{
+		OnUiThread(() =>
+		{
+			ServoConfigPanel panel = new ServoConfigPanel { Position = 8500 };
+			panel.Ratio = 0.01m;
+			Assert.Equal(8500, panel.Position);
+			Assert.Equal(10, Field<NumericUpDown>(panel, "posUpDown").Value);
+		});
+	}
+
+	[Fact]
+	public void UserCalcToAPaTakesACounterAndBuildsNothingUntilAPaIsChosen()
+	{
+		Rcb4 project = new Rcb4();
+		OnUiThread(() =>
+		{
+			UserCalcDialog calc = new UserCalcDialog { Rcb4Settings = project };
+			PressOk(calc, () =>
+			{
+				Field<RadioButton>(calc, "calcParamRadioButton").Checked = true;
+				Field<RadioButton>(calc, "paRadioButton").Checked = true;
+				Assert.True(Field<RadioButton>(calc, "calcCounterRadioButton").Checked);
+				Field<ComboBox>(calc, "counterComboBox").SelectedIndex = 0;
+				Field<ComboBox>(calc, "operatorSelectBox").SelectedIndex = 0;
+				Assert.Empty(calc.ProgramCode);
+				Field<ComboBox>(calc, "paSelectBox").SelectedIndex = 1;
+			});
+			Assert.Single(calc.ProgramCode);
+			Assert.StartsWith("PA2: PA2 ", calc.Hint);
 		});
 	}
 }
