@@ -401,8 +401,8 @@ namespace LanraTro.Rcb4.CustomControls
                 {
                     // Snaps to the 8-pixel grid with integer division, e.g. a target of 37 becomes
                     // 37 / 8 * 8 = 32. Holding only Alt skips the snapping and moves freely.
-                    newX = Convert.ToInt32(Math.Floor((decimal)((Left + (e.X - currentPos.X)) / grid)) * grid);
-                    newY = Convert.ToInt32(Math.Floor((decimal)((Top + (e.Y - currentPos.Y)) / grid)) * grid);
+                    newX = (Left + (e.X - currentPos.X)) / grid * grid;
+                    newY = (Top + (e.Y - currentPos.Y)) / grid * grid;
                 }
                 Left = newX;
                 Top = newY;
@@ -544,8 +544,7 @@ namespace LanraTro.Rcb4.CustomControls
             try
             {
                 // Display to raw position, e.g. 100 / 0.1 + 7500 = 8500, truncated to int.
-                decimal displayPosition = posUpDown.Value / ratio;
-                Position = (int)(displayPosition + _offset);
+                Position = (int)(posUpDown.Value / ratio + _offset);
             }
             catch { }
             OnPositionChange(EventArgs.Empty);
@@ -575,8 +574,7 @@ namespace LanraTro.Rcb4.CustomControls
                 {
                     // Clipboard text that is not a whole number is ignored. A number out of range
                     // is clamped by Position.
-                    int i = Convert.ToInt32(text);
-                    Position = i;
+                    Position = Convert.ToInt32(text);
                 }
                 catch { }
             }
