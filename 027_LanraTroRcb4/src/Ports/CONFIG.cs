@@ -73,7 +73,7 @@ namespace LanraTro.Rcb4.Ports
 
 			set
 			{
-				if ((int)value == 0)							this[0] = Command.ClearBit(this[0], 0);
+				if (value == OptEnable.Disable)							this[0] = Command.ClearBit(this[0], 0);
 				else											this[0] = Command.SetBit(this[0], 0);
 			}
 		}
@@ -91,7 +91,7 @@ namespace LanraTro.Rcb4.Ports
 
 			set
 			{
-				if ((int)value == 0)							this[0] = Command.ClearBit(this[0], 1);
+				if (value == OptEnable.Disable)							this[0] = Command.ClearBit(this[0], 1);
 				else											this[0] = Command.SetBit(this[0], 1);
 			}
 		}
@@ -109,7 +109,7 @@ namespace LanraTro.Rcb4.Ports
 
 			set
 			{
-				if ((int)value == 0)							this[0] = Command.ClearBit(this[0], 2);
+				if (value == OptEnable.Disable)							this[0] = Command.ClearBit(this[0], 2);
 				else											this[0] = Command.SetBit(this[0], 2);
 			}
 		}
@@ -126,7 +126,7 @@ namespace LanraTro.Rcb4.Ports
 			}
 			set
 			{
-				if ((int)value == 0)							this[0] = Command.ClearBit(this[0], 3);
+				if (value == OptEnable.Disable)							this[0] = Command.ClearBit(this[0], 3);
 				else											this[0] = Command.SetBit(this[0], 3);
 			}
 		}
@@ -140,7 +140,7 @@ namespace LanraTro.Rcb4.Ports
 			{
 				// Masking with 0x30 leaves bits 4-5 in place, which matches the enum values
 				// directly; for example a byte of 0x95 gives 0x10, Frame15ms.
-				return (OptFrameTime)((byte)(this[0] & 0x30));
+				return (OptFrameTime)(this[0] & 0x30);
 			}
 
 			set
@@ -377,7 +377,7 @@ namespace LanraTro.Rcb4.Ports
 			}
 			set
 			{
-				if ((int)value == 0)					this[1] = Command.ClearBit(this[1], 7);
+				if (value == OptEnable.Disable)					this[1] = Command.ClearBit(this[1], 7);
 				else									this[1] = Command.SetBit(this[1], 7);
 			}
 		}

@@ -161,7 +161,7 @@ namespace LanraTro.Rcb4.Ports
 		{
 			// Fields are joined in the order number, name, date, address; the date uses the
 			// current culture's short format, so output differs between machines.
-			return ((Extensions.Collections.StringList)new StringList() { this.number.ToString(), this.Name, this.date.ToShortDateString(), this.Address.ToString() }).CommaText;
+			return new StringList() { this.number.ToString(), this.Name, this.date.ToShortDateString(), this.Address.ToString() }.CommaText;
 		}
 	}
 }
