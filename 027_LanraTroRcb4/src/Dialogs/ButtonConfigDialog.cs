@@ -171,7 +171,7 @@ namespace LanraTro.Rcb4.Dialogs
 				{
 					Extensions.Collections.ByteList byteList = new Extensions.Collections.ByteList();
 					byteList.CommaText = programCode[0];
-					if (byteList[1] == 7)
+					if (byteList[1] == Command.CMD_SUB)
 					{
 						int adr = Extensions.Converter.ByteConverter.ByteArrayToInt16(byteList[3, 3]);
 						// 全ボタン
@@ -392,13 +392,13 @@ namespace LanraTro.Rcb4.Dialogs
 			selectDestBox.MakeItems();
 				// Preselects the destination that the True-mode outgoing line already points to,
 				// matched by its text.
-				if ((Flowchart.Activity.ActivityBase)activeActivity != Flowchart.Activity.ActivityBase.Empty)
+				if (activeActivity != Flowchart.Activity.ActivityBase.Empty)
 			{
 					string line = string.Empty;
 
 					foreach (Flowchart.Line l in activeActivity.Lines)
 					{
-						if ((Flowchart.Activity.ActivityBase)l.From == activeActivity)
+						if (l.From == activeActivity)
 						{
 						if (l.ConnectMode == Flowchart.Line.ConnectModes.True)
 							{
@@ -854,7 +854,7 @@ namespace LanraTro.Rcb4.Dialogs
 			{
 				foreach (Flowchart.Line line in activeActivity.Lines)
 				{
-					if ((Flowchart.Activity.ActivityBase)line.From == activeActivity)
+					if (line.From == activeActivity)
 					{
 						if (line.To.Text == selectDestBox.Text)
 						{

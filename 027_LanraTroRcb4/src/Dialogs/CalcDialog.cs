@@ -218,19 +218,19 @@ namespace LanraTro.Rcb4.Dialogs {
 
                 // Byte 1 is the operation code. 0x06..0x0A map to the operator list in item order.
                 switch (bList[1]) {
-                    case 0x06:
+                    case Command.CMD_ADD:
                         operatorSelectBox.SelectedIndex = 0;
                         break;
-                    case 0x07:
+                    case Command.CMD_SUB:
                         operatorSelectBox.SelectedIndex = 1;
                         break;
-                    case 0x08:
+                    case Command.CMD_MUL:
                         operatorSelectBox.SelectedIndex = 2;
                         break;
-                    case 0x09:
+                    case Command.CMD_DIV:
                         operatorSelectBox.SelectedIndex = 3;
                         break;
-                    case 0x0A:
+                    case Command.CMD_MOD:
                         operatorSelectBox.SelectedIndex = 4;
                         break;
                     default:

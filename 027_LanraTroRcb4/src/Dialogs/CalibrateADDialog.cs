@@ -73,7 +73,7 @@ namespace LanraTro.Rcb4.Dialogs
 				((CheckBox)portList[i]).Checked = false;
 			}
 
-			foreach (string commaString in (ArrayList)programCode)
+			foreach (string commaString in programCode)
 			{
 				bl.CommaText = commaString;
 				if (bl.Count != 10)
@@ -153,14 +153,13 @@ namespace LanraTro.Rcb4.Dialogs
 			// With no port ticked, Hint keeps its previous value.
 			if (selectedPorts.Count != 0)
 			{
-				string port = "Calibrate ports: ";
-				int[] ports = selectedPorts.ToArray();
-				foreach (int p in ports)
+				string text = "Calibrate ports: ";
+				foreach (int p in selectedPorts)
 				{
-					port += p.ToString() + " ";
+					text += p.ToString() + " ";
 				}
 				// Ports 1 and 3 give "Calibrate ports: 1 3".
-				hint = port.Trim();
+				hint = text.Trim();
 			}
 		}
 

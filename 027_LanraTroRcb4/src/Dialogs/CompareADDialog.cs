@@ -77,7 +77,7 @@ namespace LanraTro.Rcb4.Dialogs
 
             // Each port takes two bytes from 0x22, so port 0 is read at 0x22 and the eleventh port
             // at 0x36. The Shown handler reverses this.
-            int adIndex = 0x22 + (this.adPortSelectBox.SelectedIndex * 2);
+            int adAddress = Rcb4.AdValueAddress + (this.adPortSelectBox.SelectedIndex * 2);
             // Example: a reference of -100 is stored as 1948 (0x079C). The Shown handler subtracts
             // CompCarry again to restore it.
             byte[] refValue = ByteConverter.Int16ToByteArray((int)refValueUpDown.Value + CompCarry);
@@ -88,7 +88,7 @@ namespace LanraTro.Rcb4.Dialogs
             moveAD.Bytes = Command.MoveComToRam(calcReg, refValue);
             // Copies the port value into adReg, and the next line adds CompCarry to it in place,
             // so these two must stay in this order.
-            moveHigh.Bytes = Command.MoveRamToRam(adIndex, adReg, 2);
+            moveHigh.Bytes = Command.MoveRamToRam(adAddress, adReg, 2);
             consLow.Bytes = Command.Add(Command.DeviceTypes.COM, Command.DeviceTypes.RAM, Command.SubstitutionTypes.Subst, 0, adReg, 0, 0, 2, constLow);
             Command.CalcResultTypes resultType = Command.GetCompareType(this.compSelectBox.Text);
             if (resultType == Command.CalcResultTypes.Non)
@@ -109,7 +109,7 @@ namespace LanraTro.Rcb4.Dialogs
             statusLabel.Text = programCode[3];
 
             // The port name is looked up by RAM address, not by list index.
-            Hint = string.Format("if {0} {1} {2}", this.Rcb4Settings.GetADPortName(adIndex), Command.GetCompareSymbol(resultType), (int)refValueUpDown.Value);
+            Hint = string.Format("if {0} {1} {2}", this.Rcb4Settings.GetADPortName(adAddress), Command.GetCompareSymbol(resultType), (int)refValueUpDown.Value);
         }
 
         private void CompareADCVDialog_Shown(object sender, EventArgs e)
@@ -130,12 +130,12 @@ namespace LanraTro.Rcb4.Dialogs
                 {
                     codeBox.CommaText = this.programCode[1];
                     int reg = ByteConverter.ByteArrayToInt16(new byte[] { codeBox[6], codeBox[7] });
-                    this.adPortSelectBox.SelectedIndex = (reg - 0x22) / 2;
+                    this.adPortSelectBox.SelectedIndex = (reg - Rcb4.AdValueAddress) / 2;
 
                     codeBox.CommaText = this.programCode[0];
                     this.refValueUpDown.Value = (decimal)(ByteConverter.ByteArrayToInt16(new byte[] { codeBox[6], codeBox[7] }) - CompCarry);
 
-                    codeBox.CommaText = (string)this.ProgramCode[4];
+                    codeBox.CommaText = this.ProgramCode[4];
                     // These indices assume the order returned by Command.GetCompareSymbols(), so
                     // keep the two in step.
                     switch (codeBox[5])
@@ -259,19 +259,19 @@ namespace LanraTro.Rcb4.Dialogs
                 return;
             }
 
-            int index = 0;
+            int address = 0;
             if (adPortSelectBox.SelectedIndex < 0 || compSelectBox.SelectedIndex < 0)
             {
                 truthBoxNull();
                 return;
             }
-            index = 0x22 + (adPortSelectBox.SelectedIndex * 2);
+            address = Rcb4.AdValueAddress + (adPortSelectBox.SelectedIndex * 2);
 
             byte[] receive = new byte[5];
             ByteList command = new ByteList();
             // Reads the two bytes at the port's RAM address. The value comes back in bytes 2 and 3
             // of the five-byte reply.
-            command.Bytes = Command.Move(Command.DeviceTypes.Main, Command.DeviceTypes.RAM, index, 0, 0, 0, 2);
+            command.Bytes = Command.Move(Command.DeviceTypes.Main, Command.DeviceTypes.RAM, address, 0, 0, 0, 2);
             this.statusLabel.Text = command.CommaText;
 
             // A failed exchange stops polling by unchecking the box, and the result shows as

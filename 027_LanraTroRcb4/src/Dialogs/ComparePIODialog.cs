@@ -130,10 +130,10 @@ namespace LanraTro.Rcb4.Dialogs
 				// Restore only when the four stored commands have exactly the expected lengths and
 				// opcodes. Otherwise the all-zero state above stays, so every pin is shown
 				// unchecked and Low.
-				if(com.Count == 10 && com[1] == 0/*MOVE*/ &&
-					dir.Count == 9 && dir[1]==1/*AND*/ &&
-					sub.Count == 9 && sub[1]==7/*SUB*/ &&
-					jump.Count == 7 && jump[1]==11/*CJMP*/)
+				if(com.Count == 10 && com[1] == Command.CMD_MOVE &&
+					dir.Count == 9 && dir[1]==Command.CMD_AND &&
+					sub.Count == 9 && sub[1]==Command.CMD_SUB &&
+					jump.Count == 7 && jump[1]==Command.CMD_CJMP)
 				{
 					// Bytes 6 and 7 of the AND command are the pin mask, and the same bytes of the
 					// SUB command are the compare value. Both are written there by SetCommand.
@@ -227,9 +227,9 @@ namespace LanraTro.Rcb4.Dialogs
 					if(num==10){num=0;}
 					dirmsg += num.ToString();
 					// Any text other than "High" counts as Low.
-					bool _v = (pioListView.Items[i].SubItems[1].Text=="High")?true:false;
-					pioVal.SetPioValue(i+1, _v);
-					valmsg += (_v)?"H":"L";
+					bool isHigh = (pioListView.Items[i].SubItems[1].Text=="High")?true:false;
+					pioVal.SetPioValue(i+1, isHigh);
+					valmsg += (isHigh)?"H":"L";
 				}
 				else
 				{
@@ -254,7 +254,7 @@ namespace LanraTro.Rcb4.Dialogs
 			this.programCode.Add(bl.CommaText);
 			// The ProgramCode[3] shape test in Shown expects this command to be 7 bytes long with
 			// CJMP at index 1.
-			bl.Bytes = Command.CompareJump(0x7fffffff,Command.CalcResultTypes.Equals);
+			bl.Bytes = Command.CompareJump(int.MaxValue,Command.CalcResultTypes.Equals);
 			this.programCode.Add(bl.CommaText);
 		}
 

@@ -69,7 +69,7 @@ namespace LanraTro.Rcb4.Dialogs
 			// Only a single-line command is read back into the controls.
 			if(ProgramCode.Count == 1)
 			{
-				var pcode = new ByteList() { CommaText = (string)ProgramCode[0]};
+				var pcode = new ByteList() { CommaText = ProgramCode[0]};
 
 				// Bytes 6 and 7 of the stored command hold the source address, and bytes 3 to 5
 				// hold the destination.
@@ -205,7 +205,7 @@ namespace LanraTro.Rcb4.Dialogs
 			var pRam = new ByteList();
 			// Stays -1 when no servo name matches or no counter or variable is selected, and that
 			// aborts the build.
-			var ref1Addr = (int)(-1);
+			var ref1Addr = -1;
 			var ram1Byte = (byte)0;
 			this.hint = string.Empty;
 
@@ -218,7 +218,7 @@ namespace LanraTro.Rcb4.Dialogs
 				{
 					if(settings.Name == servoSelectBox.Text)
 					{
-						ref1Addr = (int)(settings.RamAddress + 4);
+						ref1Addr = settings.RamAddress + 4;
 						ram1Byte = 2;
 						break;
 					}
@@ -231,7 +231,7 @@ namespace LanraTro.Rcb4.Dialogs
 				{
 					if(settings.Name == currentPosSelectBox.Text)
 					{
-						ref1Addr = (int)(settings.RamAddress + 6);
+						ref1Addr = settings.RamAddress + 6;
 						ram1Byte = 2;
 						break;
 					}
@@ -244,7 +244,7 @@ namespace LanraTro.Rcb4.Dialogs
 				{
 					if(settings.Name == trimSelectBox.Text)
 					{
-						ref1Addr = (int)(settings.RamAddress + 2);
+						ref1Addr = settings.RamAddress + 2;
 						ram1Byte = 2;
 						break;
 					}
@@ -253,13 +253,13 @@ namespace LanraTro.Rcb4.Dialogs
 			}
 			else if(adrRadioButton.Checked)
 			{
-				ref1Addr = (int)rcb4Settings.GetADRefAddressByADPortName(adrSelectBox.Text);
+				ref1Addr = rcb4Settings.GetADRefAddressByADPortName(adrSelectBox.Text);
 				ram1Byte = 2;
 				hintBuff1 = adrSelectBox.Text;
 			}
 			else if(adcRadioButton.Checked)
 			{
-				ref1Addr = (int)rcb4Settings.GetADAddressByADPortName(adcSelectBox.Text);
+				ref1Addr = rcb4Settings.GetADAddressByADPortName(adcSelectBox.Text);
 				ram1Byte = 2;
 				hintBuff1 = adcSelectBox.Text;
 			}
@@ -297,7 +297,7 @@ namespace LanraTro.Rcb4.Dialogs
 			{
 				if(counterSelectBox.SelectedIndex != -1)
 				{
-					ref1Addr = (int)(counterSelectBox.SelectedIndex + 1111);
+					ref1Addr = counterSelectBox.SelectedIndex + 1111;
 				}
 				ram1Byte = 1;
 				hintBuff1 = counterSelectBox.Text;
@@ -307,7 +307,7 @@ namespace LanraTro.Rcb4.Dialogs
 				if(userDataSelectBox.SelectedIndex != -1)
 				{
 					// For example, index 3 gives 1122 + 6 = 1128.
-					ref1Addr = (int)(userDataSelectBox.SelectedIndex * 2 + 1122);
+					ref1Addr = userDataSelectBox.SelectedIndex * 2 + 1122;
 				}
 				ram1Byte = 2;
 				hintBuff1 = userDataSelectBox.Text;
@@ -327,7 +327,7 @@ namespace LanraTro.Rcb4.Dialogs
 			{
 				if(outputCounterSelectBox.SelectedIndex != -1)
 				{
-					var ref2Addr = (int)(outputCounterSelectBox.SelectedIndex + 1111);
+					var ref2Addr = outputCounterSelectBox.SelectedIndex + 1111;
 					pRam.Bytes = (Command.MoveRamToRam(ref1Addr, ref2Addr, ram1Byte));
 				}
 				hintBuff2 = outputCounterSelectBox.Text;
@@ -336,7 +336,7 @@ namespace LanraTro.Rcb4.Dialogs
 			{
 				if(outputUserDataSelectBox.SelectedIndex != -1)
 				{
-					var ref2Addr = (int)(outputUserDataSelectBox.SelectedIndex * 2 + 1122);
+					var ref2Addr = outputUserDataSelectBox.SelectedIndex * 2 + 1122;
 					pRam.Bytes = (Command.MoveRamToRam(ref1Addr, ref2Addr, ram1Byte));
 				}
 				hintBuff2 = outputUserDataSelectBox.Text;
@@ -349,7 +349,7 @@ namespace LanraTro.Rcb4.Dialogs
 
 			programCode.Clear();
 			programCode.Add(pRam.CommaText);
-			statusLabel.Text = (string)programCode[0];
+			statusLabel.Text = programCode[0];
 
 			// The result reads like "Trim: name >> COM".
 			this.hint = string.Format("{0} >> {1}",hintBuff1 , hintBuff2 );

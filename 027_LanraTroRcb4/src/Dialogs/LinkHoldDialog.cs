@@ -63,13 +63,13 @@ namespace LanraTro.Rcb4.Dialogs
 		{
 			// 初期化
 			byte[] selbits = new byte[0];
-			ByteList ids = new ByteList();
+			ByteList command = new ByteList();
 
 			// Commandの内容から選択されているデバイスを把握する
 			if (ProgramCode.Count == 1)
 			{
-				ids.CommaText = (string)ProgramCode[0];
-				selbits = ids[2, 5];
+				command.CommaText = ProgramCode[0];
+				selbits = command[2, Command.SELBIT_LENGTH];
 			}
 			ByteList cIds = new ByteList();
 			cIds.Bytes = Command.SelbitToByteArray(selbits);
@@ -168,7 +168,7 @@ namespace LanraTro.Rcb4.Dialogs
 			{
 				if (c is ServoCheckPanel)
 				{
-					ServoCheckPanel cb = (ServoCheckPanel)c as ServoCheckPanel;
+					ServoCheckPanel cb = (ServoCheckPanel)c;
 					// Repainting is held back per box and done once for the whole panel below.
 					// With Shift held, boxes stay checked once reached; otherwise the check
 					// follows the current rectangle alone.
@@ -254,7 +254,7 @@ namespace LanraTro.Rcb4.Dialogs
 			{
 				if (c is ServoCheckPanel)
 				{
-					ServoCheckPanel cb = (ServoCheckPanel)c as ServoCheckPanel;
+					ServoCheckPanel cb = (ServoCheckPanel)c;
 					if (cb.Checked)
 						list.Add(cb.ServoData.DeviceNumber);
 				}
@@ -264,13 +264,13 @@ namespace LanraTro.Rcb4.Dialogs
 			// list is overwritten with its selbit form, so the status label shows selbit bytes
 			// while hint lists device numbers.
 			list.Bytes = Command.ByteArrayToSelbit(list.Bytes);
-			ByteList ids = new ByteList();
-			ids.Bytes = Command.LinkHoldFromSelbit(list.Bytes);
+			ByteList command = new ByteList();
+			command.Bytes = Command.LinkHoldFromSelbit(list.Bytes);
 
 			// ProgramCode always ends as exactly one line, even with nothing checked, which is the
 			// shape Shown reads back.
 			ProgramCode.Clear();
-			ProgramCode.Add(ids.CommaText);
+			ProgramCode.Add(command.CommaText);
 			statusLabel.Text = list.CommaText;
 		}
 
