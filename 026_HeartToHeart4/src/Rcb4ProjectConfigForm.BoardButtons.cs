@@ -66,7 +66,7 @@ namespace HeartToHeart4
                 {
                     if ((ent.Value as ServoItem).Mode != ICSBase.Modes.Stop)
                     {
-                        addr = 0x0090 + i * 20;
+                        addr = ServoItem.SlotBase + i * ServoItem.SlotSize;
                     }
                     else
                     {
@@ -90,7 +90,7 @@ namespace HeartToHeart4
             // Link free is sent for the fixed numbers 0 to 34, whatever servos are configured. It
             // has to come before Resume, so the new settings take effect when the links are held
             // again.
-            for (int i = 0; i < 35; i++) cmd.Add((byte)i);
+            for (int i = 0; i < Rcb4.ServoCount; i++) cmd.Add((byte)i);
             cmd.Bytes = Command.LinkFree(cmd.Bytes);
             if (!MainForm.SendCommand(isModified, cmd.Bytes, ref buf))
             {
@@ -108,7 +108,7 @@ namespace HeartToHeart4
             // This waits 500 ms after Resume before the links are held again.
             System.Threading.Thread.Sleep(500);
             cmd.Clear();
-            for (int i = 0; i < 35; i++) cmd.Add((byte)i);
+            for (int i = 0; i < Rcb4.ServoCount; i++) cmd.Add((byte)i);
             cmd.Bytes = Command.LinkHold(cmd.Bytes);
             if (!MainForm.SendCommand(isModified, cmd.Bytes, ref buf))
             {
@@ -316,7 +316,7 @@ namespace HeartToHeart4
             // Every servo slot 0 to 34 goes limp, like the link free of the RAM write.
             ByteList cmd = new ByteList();
             byte[] buf = new byte[4];
-            for (int i = 0; i < 35; i++) cmd.Add((byte)i);
+            for (int i = 0; i < Rcb4.ServoCount; i++) cmd.Add((byte)i);
             cmd.Bytes = Command.LinkFree(cmd.Bytes);
             if (!MainForm.SendCommand(Control.ModifierKeys == (Keys.Shift | Keys.Control), cmd.Bytes, ref buf))
             {

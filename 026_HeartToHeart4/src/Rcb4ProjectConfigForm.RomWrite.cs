@@ -72,7 +72,7 @@ namespace HeartToHeart4
 			date_bl.Replace(18, resultbuff.Bytes);
 			
 			// ADリファレンス設定のコピー
-			resultbuff.Bytes = Command.MoveRomToRam(0x8F6, 0x0C, 0x16);
+			resultbuff.Bytes = Command.MoveRomToRam(0x8F6, Rcb4.AdReferenceAddress, 0x16);
 			date_bl.Replace(27, resultbuff.Bytes);
 			
 			// サーボRAMアドレス表のコピー
@@ -83,7 +83,7 @@ namespace HeartToHeart4
 			for(int i = 0;i < MainForm.Rcb4Settings.ServoConfigParams.Count; i++){
 				DictionaryEntry item = MainForm.Rcb4Settings.ServoConfigParams[i];
 				ServoItem inf = (ServoItem)item.Value;
-				resultbuff.Bytes = Command.MoveRomToRam(0x626 + i * 0x14, 0x90 + i * 0x14, 0x14);
+				resultbuff.Bytes = Command.MoveRomToRam(0x626 + i * ServoItem.SlotSize, ServoItem.SlotBase + i * ServoItem.SlotSize, ServoItem.SlotSize);
 				date_bl.Replace(38 + i * resultbuff.Count, resultbuff.Bytes);
 				
 				if(bw.CancellationPending){
@@ -127,7 +127,7 @@ namespace HeartToHeart4
 			
 			resultbuff.Clear();
 			// Builds the list of servo indices 0 to 34 for the free and hold link commands.
-			for(int i = 0; i < 35; i++){
+			for(int i = 0; i < Rcb4.ServoCount; i++){
 				resultbuff.Add((byte)i);
 			}
 			resultbuff.Bytes = Command.LinkFree(resultbuff.Bytes);
@@ -141,7 +141,7 @@ namespace HeartToHeart4
 			bw.ReportProgress((int)progress, string.Format(Resources.Writing, Resources.SettingsStartup));
 			
 			resultbuff.Clear();
-			for(int i = 0; i < 35; i++){
+			for(int i = 0; i < Rcb4.ServoCount; i++){
 				resultbuff.Add((byte)i);
 			}
 			resultbuff.Bytes = Command.LinkHold(resultbuff.Bytes);
@@ -286,26 +286,26 @@ namespace HeartToHeart4
 			
 			// コンフィグ設定ブロック
 			ByteList fl = new ByteList();
-			NameObjectCollection sv_sv = new NameObjectCollection();
+			NameObjectCollection servos = new NameObjectCollection();
 			
 			for(int i = 0;i < MainForm.Rcb4Settings.ServoConfigParams.Count; i++){
 				DictionaryEntry item = MainForm.Rcb4Settings.ServoConfigParams[i];
-				sv_sv.Add(item.Key.ToString(), item.Value);
+				servos.Add(item.Key.ToString(), item.Value);
 			}
 			
 			// トリムデータの書き出し引数がtrueの場合はROMからデータを読み込む
 			if(MainForm.SystemEnv.OverwriteTrimData){
-				byte[] size = new byte[7];
+				byte[] readCommand = new byte[7];
 				byte[] res = new byte[103];
-				int[] trims = new int[35];
+				int[] trims = new int[Rcb4.ServoCount];
 				
 				// Reads 7 blocks of 100 ROM bytes, 5 servos of 20 bytes each, for 35 servos; the
 				// trim word of each servo sits at offset 4 of its 20-byte record after the reply
 				// header.
 				for(int i = 0; i < 7; i++){
-					size = Command.MoveRomToCom(0x626 + (i * 100), 100);
+					readCommand = Command.MoveRomToCom(0x626 + (i * 100), 100);
 					// A failed read cancels the whole write before anything has been sent to ROM.
-					if(!Command.Synchronize(MainForm.Rcb4Settings.ComPort, size, ref res)){
+					if(!Command.Synchronize(MainForm.Rcb4Settings.ComPort, readCommand, ref res)){
 						e.Cancel = true;
 						return;
 					}
@@ -318,14 +318,14 @@ namespace HeartToHeart4
 				}
 				// Assumes ServoConfigParams holds at least 35 entries; fewer entries throws when
 				// indexed.
-				for(int i = 0;i < 35; i++){
+				for(int i = 0;i < Rcb4.ServoCount; i++){
 					DictionaryEntry item = MainForm.Rcb4Settings.ServoConfigParams[i];
 					((ServoItem)item.Value).Trim = trims[i];
 				}
 			}
 			
 			for(int i = 0;i < MainForm.Rcb4Settings.ServoConfigParams.Count; i++){
-				DictionaryEntry item = sv_sv[i];
+				DictionaryEntry item = servos[i];
 				ServoItem inf = (ServoItem)item.Value;
 				int ramadr = 0xFFFF;
 				
@@ -421,7 +421,7 @@ namespace HeartToHeart4
 			}
 			int a = 0;
 			for(int i = 0; i < vs.Count; i++){
-				 resultbuff.CommaText = (string)vs[i];
+				 resultbuff.CommaText = vs[i];
 				 a = 2331 + i * 8;
 				 date_bl.Replace(a, resultbuff.Bytes);
 				 if(bw.CancellationPending){
@@ -521,7 +521,7 @@ namespace HeartToHeart4
 			resultbuff.Add(0xFF);
 			// Writes the final Return and 0xFF to flash at 0x3CB80.
 			resultbuff.Bytes = Command.Move(Command.DeviceTypes.Data, Command.DeviceTypes.Flash, 
-			                         0, 0x3CB80, 0, 0, 0, resultbuff.Bytes);
+			                         0, Rcb4.NoMotionAddress, 0, 0, 0, resultbuff.Bytes);
 			if(!MainForm.SendCommandWithoutMessage(resultbuff.Bytes, ref result)){
 				e.Cancel = true;
 				return;

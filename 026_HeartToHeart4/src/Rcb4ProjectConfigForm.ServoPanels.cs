@@ -351,7 +351,7 @@ namespace HeartToHeart4
 			// Callers test the result before using it.
 			try
 			{
-				p.ServoData = item as ServoItem;
+				p.ServoData = item;
 				p.Font = MainForm.SystemEnv.DisplayFont;
 				p.ForeColor = item.ForeColor;
 				p.BackColor = item.BackColor;
@@ -418,11 +418,11 @@ namespace HeartToHeart4
 
 			try
 			{
-				p.ServoData = item as ServoItem;
+				p.ServoData = item;
 				p.Font = MainForm.SystemEnv.DisplayFont;
 				p.ForeColor = item.ForeColor;
 				p.BackColor = item.BackColor;
-				p.Position = (item as ServoItem).Trim;
+				p.Position = item.Trim;
 				p.Mode = ServoConfigPanel.Modes.Trim;
 
 				p.PositionChange += new EventHandler(trimPane_PositionChange);
@@ -455,17 +455,17 @@ namespace HeartToHeart4
 			// The stored position is raised whenever Position plus Trim would fall below 1, so
 			// that the sum is at least 1. For example, Position -500 with Trim 200 gives a sum of
 			// -300, so pos becomes -500 + 301 = -199 and the sum becomes 1.
-			if ((panel.Position + (panel.ServoData as ServoItem).Trim) < 1)
+			if ((panel.Position + panel.ServoData.Trim) < 1)
 			{
-				pos += Math.Abs(panel.Position + (panel.ServoData as ServoItem).Trim) + 1;
+				pos += Math.Abs(panel.Position + panel.ServoData.Trim) + 1;
 			}
-			(panel.ServoData as ServoItem).Position = pos;
+			panel.ServoData.Position = pos;
 			// A command is sent to the board only while synchronisation is on. The sent bytes are
 			// appended to the status text only when sending succeeds.
 			if (MainForm.Rcb4Settings.IsSynchronize)
 			{
 				ByteList temp = new ByteList();
-				temp.Bytes = Command.DirectRunSingleServo((panel.ServoData as ServoItem).DeviceNumber, (panel.ServoData as ServoItem).Position);
+				temp.Bytes = Command.DirectRunSingleServo(panel.ServoData.DeviceNumber, panel.ServoData.Position);
 
 				byte[] reciveData = new byte[4];
 
@@ -482,7 +482,7 @@ namespace HeartToHeart4
 		void trimPane_PositionChange(object sender, EventArgs e)
 		{
 			ServoConfigPanel panel = sender as ServoConfigPanel;
-			ServoItem item = panel.ServoData as ServoItem;
+			ServoItem item = panel.ServoData;
 			item.Trim = panel.Position;
 			MainForm.StatusLabel.Text = panel.InfoText + " trim:" + panel.Position.ToString();
 			MainForm.Rcb4Settings.IsModified = true;
@@ -651,7 +651,7 @@ namespace HeartToHeart4
 			byte[] res = new byte[5];
 			foreach (ServoConfigPanel panel in TrimTargets())
 			{
-				ServoItem item = panel.ServoData as ServoItem;
+				ServoItem item = panel.ServoData;
 				if (!MainForm.SendCommand(false, Command.MoveDeviceToCom(6, item.DeviceNumber, 2), ref res))
 				{
 					MessageBox.Show(Properties.Resources.ComPortRecvError, Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -673,7 +673,7 @@ namespace HeartToHeart4
 			positions.Add(-1, 30);
 			foreach (ServoConfigPanel panel in TrimTargets())
 			{
-				ServoItem item = panel.ServoData as ServoItem;
+				ServoItem item = panel.ServoData;
 				if (!MainForm.SendCommand(false, Command.MoveComToDevice(2, item.DeviceNumber, Extensions.Converter.ByteConverter.Int16ToByteArray(item.Trim)), ref reciveData))
 				{
 					MessageBox.Show(Properties.Resources.ComPortRecvError, Properties.Resources.DialogTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -706,7 +706,7 @@ namespace HeartToHeart4
 				if (c is ServoConfigPanel)
 				{
 					ServoConfigPanel scp = c as ServoConfigPanel;
-					ServoItem item = (c as ServoConfigPanel).ServoData as ServoItem;
+					ServoItem item = (c as ServoConfigPanel).ServoData;
 					// The data's trim is reset to 0 and its position to the neutral value 7500.
 					item.Trim = 0;
 					item.Position = 7500;
@@ -1247,7 +1247,7 @@ namespace HeartToHeart4
 			{
 				ServoConfigPanel panel = sender as ServoConfigPanel;
 
-				(panel.ServoData as ServoItem).Location = panel.Location;
+				panel.ServoData.Location = panel.Location;
 
 				MainForm.StatusLabel.Text = string.Format("[{0}] X : Y = {1} : {2}",
 						panel.InfoText,
@@ -1335,7 +1335,7 @@ namespace HeartToHeart4
 			{
 				if (cntl is ServoConfigPanel && (cntl as ServoConfigPanel).Checked)
 				{
-					((cntl as ServoConfigPanel).ServoData as ServoItem).Mode = ICSServo.Modes.Stop;
+					(cntl as ServoConfigPanel).ServoData.Mode = ICSServo.Modes.Stop;
 					deleted = true;
 				}
 			}

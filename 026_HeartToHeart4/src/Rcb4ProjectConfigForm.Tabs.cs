@@ -16,7 +16,7 @@ using Extensions.Components;
 using Extensions.Collections;
 using Extensions.Converter;
 using ByteConverter = Extensions.Converter.ByteConverter;
-using Rcb4ConfigPanel = LanraTro.Rcb4.Ports.CONFIG;
+using CONFIG = LanraTro.Rcb4.Ports.CONFIG;
 using ICS3 = LanraTro.Rcb4.Ics;
 
 using WeifenLuo.WinFormsUI.Docking;
@@ -37,16 +37,16 @@ namespace HeartToHeart4
             {
                 // The combo box order must match these indexes. Any unknown value falls back to
                 // the first entry.
-                case Rcb4ConfigPanel.OptFrameTime.Frame10ms:
+                case CONFIG.OptFrameTime.Frame10ms:
                     this.frameSelectBox.SelectedIndex = 0;
                     break;
-                case Rcb4ConfigPanel.OptFrameTime.Frame15ms:
+                case CONFIG.OptFrameTime.Frame15ms:
                     this.frameSelectBox.SelectedIndex = 1;
                     break;
-                case Rcb4ConfigPanel.OptFrameTime.Frame20ms:
+                case CONFIG.OptFrameTime.Frame20ms:
                     this.frameSelectBox.SelectedIndex = 2;
                     break;
-                case Rcb4ConfigPanel.OptFrameTime.Frame25ms:
+                case CONFIG.OptFrameTime.Frame25ms:
                     this.frameSelectBox.SelectedIndex = 3;
                     break;
                 default:
@@ -55,13 +55,13 @@ namespace HeartToHeart4
             }
             switch (MainForm.Rcb4Settings.Config.Baudrate)
             {
-                case Rcb4ConfigPanel.Baudrates.Br115200:
+                case CONFIG.Baudrates.Br115200:
                     this.baudrateSelectBox.SelectedIndex = 0;
                     break;
-                case Rcb4ConfigPanel.Baudrates.Br625000:
+                case CONFIG.Baudrates.Br625000:
                     this.baudrateSelectBox.SelectedIndex = 1;
                     break;
-                case Rcb4ConfigPanel.Baudrates.Br1250000:
+                case CONFIG.Baudrates.Br1250000:
                     this.baudrateSelectBox.SelectedIndex = 2;
                     break;
                 default:
@@ -72,10 +72,10 @@ namespace HeartToHeart4
             {
                 // This box has only two entries, so 625 Kbps has no index here and falls back to
                 // 0.
-                case Rcb4ConfigPanel.Baudrates.Br115200:
+                case CONFIG.Baudrates.Br115200:
                     this.IcsBaudrateBox.SelectedIndex = 0;
                     break;
-                case Rcb4ConfigPanel.Baudrates.Br1250000:
+                case CONFIG.Baudrates.Br1250000:
                     this.IcsBaudrateBox.SelectedIndex = 1;
                     break;
                 default:
@@ -230,7 +230,7 @@ namespace HeartToHeart4
             {
                 startupMotionSelectBox.SelectedIndex = -1;
             }
-            else if (MainForm.Rcb4Settings.StartupMotionAddress == 248704)
+            else if (MainForm.Rcb4Settings.StartupMotionAddress == Rcb4.NoMotionAddress)
             {
                 startupMotionSelectBox.SelectedIndex = 0;
             }
@@ -243,8 +243,8 @@ namespace HeartToHeart4
                     // boundary. For example, 5049 gives (5049 − 3000) / 2048 = 1, so the address
                     // becomes 1 × 2048 + 2944 = 4992. The corrected address is written back into
                     // the settings, not only used for display.
-                    int index = (startupAddress -3000) / (2048);
-                    MainForm.Rcb4Settings.StartupMotionAddress = (index * 2048) + 2944;                    
+                    int index = (startupAddress -3000) / Rcb4.MotionSlotSize;
+                    MainForm.Rcb4Settings.StartupMotionAddress = index * Rcb4.MotionSlotSize + Rcb4.FirstMotionAddress;                    
                 }
 
                 // Motion i in the collection sits at list index i + 1, because index 0 is the
@@ -252,7 +252,7 @@ namespace HeartToHeart4
                 // same. If no address matches, the selection is left unchanged.
                 for (int i = 0; i < MainForm.Rcb4Settings.MotionDataCollection.Count; i++)
                 {
-                    if ((int)(MainForm.Rcb4Settings.MotionDataCollection[i].Value as Motion).Address == MainForm.Rcb4Settings.StartupMotionAddress)
+                    if ((MainForm.Rcb4Settings.MotionDataCollection[i].Value as Motion).Address == MainForm.Rcb4Settings.StartupMotionAddress)
                     {
                         startupMotionSelectBox.SelectedIndex = i + 1;
                         break;
@@ -277,7 +277,7 @@ namespace HeartToHeart4
                     // Port 65535 marks an unassigned port. The same value maps to "None" in the
                     // peripherals table below.
                     string portName = 
-                        ((int)priorityMotion.Port == 65535) ? Resource.None : priorityMotion.Port.ToString();
+                        (priorityMotion.Port == Rcb4.PeripheralPorts.None) ? Resource.None : priorityMotion.Port.ToString();
 
                     item.SubItems.Add(portName);
 
@@ -379,8 +379,8 @@ namespace HeartToHeart4
 
         private void frameSelectBox_DropDownClosed(object sender, EventArgs e)
         {
-            Rcb4ConfigPanel.OptFrameTime[] frames = { Rcb4ConfigPanel.OptFrameTime.Frame10ms, Rcb4ConfigPanel.OptFrameTime.Frame15ms,
-                                                      Rcb4ConfigPanel.OptFrameTime.Frame20ms, Rcb4ConfigPanel.OptFrameTime.Frame25ms };
+            CONFIG.OptFrameTime[] frames = { CONFIG.OptFrameTime.Frame10ms, CONFIG.OptFrameTime.Frame15ms,
+                                                      CONFIG.OptFrameTime.Frame20ms, CONFIG.OptFrameTime.Frame25ms };
             if (frameSelectBox.SelectedIndex < 0) return;
             MainForm.Rcb4Settings.Config.FrameTime = frames[frameSelectBox.SelectedIndex];
             MainForm.Rcb4Settings.IsModified = true;
@@ -388,7 +388,7 @@ namespace HeartToHeart4
 
         private void baudrateSelectBox_DropDownClosed(object sender, EventArgs e)
         {
-            Rcb4ConfigPanel.Baudrates[] rates = { Rcb4ConfigPanel.Baudrates.Br115200, Rcb4ConfigPanel.Baudrates.Br625000, Rcb4ConfigPanel.Baudrates.Br1250000 };
+            CONFIG.Baudrates[] rates = { CONFIG.Baudrates.Br115200, CONFIG.Baudrates.Br625000, CONFIG.Baudrates.Br1250000 };
             if (baudrateSelectBox.SelectedIndex < 0) return;
             MainForm.Rcb4Settings.Config.Baudrate = rates[baudrateSelectBox.SelectedIndex];
             MainForm.Rcb4Settings.IsModified = true;
@@ -397,7 +397,7 @@ namespace HeartToHeart4
         private void IcsBaudrateBox_DropDownClosed(object sender, EventArgs e)
         {
             // Two entries: 115200 and 1250000.
-            Rcb4ConfigPanel.Baudrates[] rates = { Rcb4ConfigPanel.Baudrates.Br115200, Rcb4ConfigPanel.Baudrates.Br1250000 };
+            CONFIG.Baudrates[] rates = { CONFIG.Baudrates.Br115200, CONFIG.Baudrates.Br1250000 };
             if (IcsBaudrateBox.SelectedIndex < 0) return;
             MainForm.Rcb4Settings.Config.IcsBaudrate = rates[IcsBaudrateBox.SelectedIndex];
             MainForm.Rcb4Settings.IsModified = true;
@@ -405,7 +405,7 @@ namespace HeartToHeart4
 
         private void greenLedCheckButton_Click(object sender, EventArgs e)
         {
-            MainForm.Rcb4Settings.Config.GreenLED = greenLedCheckButton.Checked ? Rcb4ConfigPanel.OptEnable.Enable : Rcb4ConfigPanel.OptEnable.Disable;
+            MainForm.Rcb4Settings.Config.GreenLED = greenLedCheckButton.Checked ? CONFIG.OptEnable.Enable : CONFIG.OptEnable.Disable;
             MainForm.Rcb4Settings.IsModified = true;
         }
 
@@ -1203,7 +1203,7 @@ namespace HeartToHeart4
             {
                 ServoConfigPanel panel = item.Tag as ServoConfigPanel;
                 panel.Ratio = updown.Value;
-                (panel.ServoData as ICSServo).DisplayRate = updown.Value;
+                panel.ServoData.DisplayRate = updown.Value;
             }
         }
 

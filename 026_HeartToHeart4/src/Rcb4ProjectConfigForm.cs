@@ -823,7 +823,7 @@ namespace HeartToHeart4
         private bool mixTabGetValueFunc(int srcAddr)
         {
             short refValue = 0;
-            short value2 = 0;
+            short srcValue = 0;
             int refAddr = srcAddr - 22;
 
             // Source addresses below 0x0C are rejected before any command is sent, so the mixing
@@ -835,7 +835,7 @@ namespace HeartToHeart4
 
             // The source and reference words are read as two separate commands. If either read
             // fails, the whole tick counts as a communication failure.
-            if (!getSrcValue(srcAddr, ref value2))
+            if (!getSrcValue(srcAddr, ref srcValue))
             {
                 return false;
             }
@@ -848,10 +848,10 @@ namespace HeartToHeart4
             // The mixing tab shows the sum of the source and reference words, and shows the raw
             // source word as the difference. Unlike the project tab, this sum is not clamped at
             // zero.
-            mixAdValueTextBox.Text = Convert.ToString(value2 + refValue);
-            mixAdDiffTextBox.Text = value2.ToString();
+            mixAdValueTextBox.Text = Convert.ToString(srcValue + refValue);
+            mixAdDiffTextBox.Text = srcValue.ToString();
 
-            MainForm.StatusLabel.Text = string.Format("Get ADC value: real {0} / reference {1}", value2, refValue);
+            MainForm.StatusLabel.Text = string.Format("Get ADC value: real {0} / reference {1}", srcValue, refValue);
 
             return true;
         }
