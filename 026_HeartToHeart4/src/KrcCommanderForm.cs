@@ -157,7 +157,7 @@ namespace HeartToHeart4
                     // such as "Neutral".
                     try
                     {
-                        button.ShortCutKey = (Keys)this.shortCutKeys.GetKey(button.ButtonName);
+                        button.ShortCutKey = this.shortCutKeys.GetKey(button.ButtonName);
                     }
                     catch
                     {

@@ -163,7 +163,7 @@ namespace HeartToHeart4
             ByteList bl = new ByteList();
             bl.Bytes = b;
             // Columns: byte text, an empty column, then the byte count.
-            AddMessage(TMessageEventArgs.MessageTypes.CommandOutput, new string[] { bl.CommaText, "", ((List<byte>)bl).Count.ToString() });
+            AddMessage(TMessageEventArgs.MessageTypes.CommandOutput, new string[] { bl.CommaText, "", bl.Count.ToString() });
         }
         public void ShowResponse(string s)
         {
@@ -173,7 +173,7 @@ namespace HeartToHeart4
         {
             ByteList bl = new ByteList();
             bl.Bytes = b;
-            AddMessage(TMessageEventArgs.MessageTypes.CommandInput, new string[] { bl.CommaText, "", ((List<byte>)bl).Count.ToString() });
+            AddMessage(TMessageEventArgs.MessageTypes.CommandInput, new string[] { bl.CommaText, "", bl.Count.ToString() });
         }
 
         public void ShowInfo(string s)

@@ -15,7 +15,7 @@ namespace HeartToHeart4.Common
 			String s2 = (String)y;
 			// Shorter strings sort first; equal lengths give 0, and Array.Sort leaves their order
 			// unspecified.
-			return (int)s1.Length - s2.Length;
+			return s1.Length - s2.Length;
 		}
 	}
 
