@@ -43,26 +43,26 @@ namespace SingleServo
 
             // Only a single stored command line is sent; an empty or multi-line program skips the
             // robot and just continues.
-            if (((ArrayList)ProgramCode).Count == 1)
+            if (ProgramCode.Count == 1)
             {
                 ByteList bl = new ByteList();
-                bl.CommaText = (string)((ArrayList)ProgramCode)[0];
+                bl.CommaText = ProgramCode[0];
 
                 Rcb4 rcb4 = MyCanvas.DataPack as Rcb4;
                 SerialPort com = rcb4.ComPort;
                 // The completion wait runs only when the controller acknowledged the command.
                 if (Command.Synchronize(com, bl.Bytes, ref resCmd))
                 {
-                    int tmp = com.ReadTimeout;
+                    int savedTimeout = com.ReadTimeout;
                     // The wait allows the controller frame time for the command's byte 7 value
                     // plus 5 more frames, e.g. a frame of 10 and byte 7 of 20 gives 250.
                     int timeout = rcb4.Config.Frame * (bl[7] + 5);
                     com.ReadTimeout = timeout;
-                    byte[] info = new byte[8];
+                    byte[] info = new byte[Command.COMPLETION_LENGTH];
                     bool received = Command.WaitResponse(com, ref info);
                     // Restore the caller's read timeout before any return so the shared serial
                     // port keeps its normal setting.
-                    com.ReadTimeout = tmp;
+                    com.ReadTimeout = savedTimeout;
                     // A missing completion reply stops the flow here and leaves Checked set,
                     // marking this block as the one that failed.
                     if (!received) return Empty;
@@ -76,22 +76,22 @@ namespace SingleServo
         public DialogResult ShowDialog()
         {
             SingleServoDialog sd = new SingleServoDialog();
-            foreach (string str in (ArrayList)ProgramCode)
+            foreach (string str in ProgramCode)
             {
-                ((ArrayList)sd.ProgramCode).Add(str);
+                sd.ProgramCode.Add(str);
             }
             sd.Rcb4Settings = MyCanvas.DataPack as Rcb4;
 
-            DialogResult result = ((Form)sd).ShowDialog();
+            DialogResult result = sd.ShowDialog();
 
             // Cancelling the dialog leaves the stored command and hint untouched, since the dialog
             // edits its own copy.
             if (result == DialogResult.OK)
             {
-                ((ArrayList)ProgramCode).Clear();
-                foreach (string str in (ArrayList)sd.ProgramCode)
+                ProgramCode.Clear();
+                foreach (string str in sd.ProgramCode)
                 {
-                    ((ArrayList)ProgramCode).Add(str);
+                    ProgramCode.Add(str);
                 }
                 Hint = sd.Hint;
             }

@@ -63,7 +63,7 @@ namespace StickMix2
                 // The second byte of each command line picks the reply length: zero expects a
                 // 4-byte reply, anything else a 5-byte one. A line with fewer than two values
                 // fails here.
-                if ((int)c[1] == (int)0x00)
+                if (c[1] == 0x00)
                     rx = new byte[4];
                 else
                     rx = new byte[5];

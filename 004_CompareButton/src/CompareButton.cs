@@ -58,12 +58,12 @@ namespace CompareButton
                 sddata.CommaText = base.ProgramCode[1].ToString();
                 // The step runs only when the first stored line has 7 at offset 1 and the second
                 // has 11. Any other pair skips the compare, waits, and continues from this step.
-                if ((rcvdata[1] == 7) && (sddata[1] == 11))
+                if ((rcvdata[1] == Command.CMD_SUB) && (sddata[1] == Command.CMD_CJMP))
                 {
-                    int num = ByteConverter.ByteArrayToInt(rcvdata[3, 3]);
+                    int address = ByteConverter.ByteArrayToInt(rcvdata[3, 3]);
                     // Only address 0x350 is read as two bytes. Every other address is read as one
                     // byte, so a multi-byte value elsewhere would be cut to its first byte.
-                    byte rcvsize = (byte) ((num == 0x350) ? 2 : 1);
+                    byte rcvsize = (byte) ((address == 0x350) ? 2 : 1);
                     int btn;
                     if (rcvsize == 2)
                     {
@@ -79,7 +79,7 @@ namespace CompareButton
                     byte judge = sddata[5];
                     // sddata is rebuilt as a fresh read command, so only its judge byte (offset 5,
                     // captured above) survives from the stored second code line.
-                    sddata.Bytes = Command.MoveRamToCom(num, rcvsize);
+                    sddata.Bytes = Command.MoveRamToCom(address, rcvsize);
                     // The reply buffer is sized to the data plus three bytes. With rcvsize 2 it
                     // holds 5 bytes, and the data starts at index 2.
                     buffer = new byte[rcvsize + 3];
@@ -88,7 +88,7 @@ namespace CompareButton
                         // When reading address 0x350, the two reply bytes after the header are
                         // swapped into the order ByteArrayToInt expects. Any other address yields
                         // the single byte at buffer[2].
-                        int input = (num == 0x350) ? ByteConverter.ByteArrayToInt(new byte[] { buffer[3], buffer[2] }) : buffer[2];
+                        int input = (address == 0x350) ? ByteConverter.ByteArrayToInt(new byte[] { buffer[3], buffer[2] }) : buffer[2];
 						bool flag = false;
 						// An unrecognised judge code leaves flag false, so the step takes the
 						// secondary ("false") path instead of failing.
@@ -163,27 +163,27 @@ namespace CompareButton
 
         public DialogResult ShowDialog()
         {
-            var base2 = new ButtonConfigDialog {
+            var dialog = new ButtonConfigDialog {
                 ActiveActivity = this
             };
-            base2.Rcb4Settings = base.MyCanvas.DataPack as Rcb4;
+            dialog.Rcb4Settings = base.MyCanvas.DataPack as Rcb4;
             if (base.ProgramCode.Count == 2)
             {
                 foreach (string str in base.ProgramCode)
                 {
-                    base2.ProgramCode.Add(str);
+                    dialog.ProgramCode.Add(str);
                 }
             }
             // ProgramCode is replaced only when the dialog returns OK, but this method always
             // reports OK to its caller.
-            if (base2.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 base.ProgramCode.Clear();
-                foreach (string str2 in base2.ProgramCode)
+                foreach (string str2 in dialog.ProgramCode)
                 {
                     base.ProgramCode.Add(str2);
                 }
-                base.Hint = base2.Hint;
+                base.Hint = dialog.Hint;
             }
             return DialogResult.OK;
         }

@@ -51,7 +51,7 @@ namespace Wait
 			{
 				// ProgramCode holds one comma-separated byte text for the whole command; any other
 				// count means nothing is sent, and the block still clears Checked and returns.
-				command.CommaText = (String) ProgramCode [0] ;
+				command.CommaText = ProgramCode [0] ;
 				SerialPort port = ( MyCanvas.DataPack as Rcb4 ) . ComPort ;
 				Byte[] response = new Byte [ 4 ] ;
 				// Synchronize takes a four-byte reply buffer by ref for the controller's answer to

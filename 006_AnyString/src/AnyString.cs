@@ -72,14 +72,14 @@ namespace AnyString
                 //00 08 FF 00 00 1E * “N” “E“ * 00 00 EE FF
 
                 
-                if(((List<byte>)Rdat).Count > 7 ) {
+                if(Rdat.Count > 7 ) {
                     // Copies from offset 6 up to, but not including, the final byte; with 12 bytes
                     // that takes 5 bytes, indexes 6 through 10.
-                    Sdat.Bytes = Rdat[6, ((List<byte>)Rdat).Count - 7];
+                    Sdat.Bytes = Rdat[6, Rdat.Count - 7];
                     string strMsg = string.Empty;
-                    for(int i = 6; i < ((List<byte>)Rdat).Count - 1; i++)
+                    for(int i = 6; i < Rdat.Count - 1; i++)
                     {
-                        strMsg += Convert.ToChar(((List<byte>)Rdat)[i]);
+                        strMsg += Convert.ToChar(Rdat[i]);
                     }
                     new LanraTro.Rcb4.Dialogs.AnyStringDialog() {
                         AnyStringData = strMsg
@@ -106,20 +106,20 @@ namespace AnyString
             // すでにコードが作られている場合
             if (ProgramCode.Count == 1)
             {
-                bytes.CommaText = (string)ProgramCode[0];
+                bytes.CommaText = ProgramCode[0];
                 
                 // Needs more than 8 bytes, while Run needs more than 7, so a 7-byte code is shown
                 // by Run but never loaded back into the dialog.
-                if(((List<byte>)bytes).Count > 8 )
+                if(bytes.Count > 8 )
                 {
                     string strMsg = string.Empty;
                     
                     // Reads from offset 6 up to, but not including, the last byte, so it takes one
                     // more byte than Run copies. Each byte becomes one char, so only single-byte
                     // text comes back intact.
-                    for(int i = 6; i < ((List<byte>)bytes).Count - 1; i++)
+                    for(int i = 6; i < bytes.Count - 1; i++)
                     {
-                        char chMsg = Convert.ToChar(((List<byte>)bytes)[i]);
+                        char chMsg = Convert.ToChar(bytes[i]);
                         strMsg += chMsg;
                     }
                     
@@ -128,9 +128,9 @@ namespace AnyString
             }
             
             // ダイアログを開く
-            DialogResult dRet1 = asDialog.ShowDialog();
+            DialogResult result = asDialog.ShowDialog();
             
-            if (dRet1 == DialogResult.OK)
+            if (result == DialogResult.OK)
             {
                 // コードを初期化しておく
                 ProgramCode.Clear();
@@ -151,13 +151,13 @@ namespace AnyString
                     // The hint shows the entered text, not the byte code.
                     Hint = asDialog.AnyStringData;
 
-                    return dRet1;        //アクティビティを置く
+                    return result;        //アクティビティを置く
                 }
 
                 Hint = string.Empty;
             }
             
-            return dRet1;               //アクティビティを置かない
+            return result;               //アクティビティを置かない
         }
 
         #region IActivity のメンバー

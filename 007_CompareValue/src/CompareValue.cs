@@ -59,8 +59,7 @@ namespace CompareValue
         /// </summary>
         public object Clone()
         {
-            CompareValue copy = new CompareValue();
-            return copy;
+            return new CompareValue();
         }
 
         public override ActivityBase Run()
@@ -82,7 +81,7 @@ namespace CompareValue
 
                 // Only this pair of header bytes is handled. Any other pair falls through with
                 // next still set to this step.
-                if (left[1] == 7 && right[1] == 11)
+                if (left[1] == Command.CMD_SUB && right[1] == Command.CMD_CJMP)
                 {
                     byte[] recv = new byte[5];
                     int comReg = -1;

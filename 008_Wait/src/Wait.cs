@@ -56,8 +56,7 @@ namespace Wait
         {
             // The clone is a fresh Wait and copies none of this step's program code, hint or
             // position.
-            Wait clone = new Wait();
-            return clone;
+            return new Wait();
         }
 
         public override ActivityBase Run()
@@ -69,7 +68,7 @@ namespace Wait
             // that does not parse to nine bytes, never pauses.
             if (this.ProgramCode.Count == 3)
             {
-                bl.CommaText = (string)this.ProgramCode[0];
+                bl.CommaText = this.ProgramCode[0];
                 if (bl.Count == 9) //メッセージ長のチェック
                 {
                     // Bytes 6 and 7 hold the wait in tenths of a second, so the value is scaled to

@@ -69,13 +69,13 @@ namespace Position
             if (this.ProgramCode.Count == 1)
             {
                 Extensions.Collections.ByteList bytes = new Extensions.Collections.ByteList();
-                bytes.CommaText = (string)this.ProgramCode[0];
+                bytes.CommaText = this.ProgramCode[0];
 
                 Rcb4 rcb = MyCanvas.DataPack as Rcb4;
                 var serialPort = rcb.ComPort;
                 // The port's original timeout is saved so it can be restored after this step,
                 // since the port is shared with other activities.
-                var onTimeout = serialPort.ReadTimeout;
+                var savedTimeout = serialPort.ReadTimeout;
                 // Read timeout is scaled to the motion: one frame time per speed unit in byte 7
                 // plus five frames of margin, e.g. Frame 10 and speed 30 give 10 * 35 = 350.
                 var timeout = rcb.Config.Frame * (bytes[7] + 5);
@@ -86,12 +86,12 @@ namespace Position
                 // falls through, so the flow continues.
                 if (Command.Synchronize(serialPort, bytes.Bytes, ref responce))
                 {
-                    var responce2 = new byte[8];
+                    var responce2 = new byte[Command.COMPLETION_LENGTH];
                     // Blocks until the controller reports the motion finished or the scaled
                     // timeout expires.
                     bool result = Command.WaitResponse(serialPort, ref responce2);
 
-                    serialPort.ReadTimeout = onTimeout;
+                    serialPort.ReadTimeout = savedTimeout;
 
                     if (!result)
                     {
@@ -101,7 +101,7 @@ namespace Position
                     }
                 }
 
-                serialPort.ReadTimeout = onTimeout;
+                serialPort.ReadTimeout = savedTimeout;
 
 
 
@@ -121,9 +121,9 @@ namespace Position
             //ダイアログの取得と設定用データ引き渡し
             var form = new LanraTro.Rcb4.Dialogs.PositionDialog();
             form.Rcb4Settings = MyCanvas.DataPack as Rcb4;
-            foreach (var item in (System.Collections.ArrayList)this.ProgramCode)
+            foreach (string item in this.ProgramCode)
             {
-                ((System.Collections.ArrayList)form.ProgramCode).Add((String)item);
+                form.ProgramCode.Add(item);
             }
 
             //一応場所の復元
@@ -147,10 +147,10 @@ namespace Position
             if (result == DialogResult.OK)
             {
                 //値の受け取り
-                ((System.Collections.ArrayList)this.ProgramCode).Clear();
-                foreach (var item in (System.Collections.ArrayList)form.ProgramCode)
+                this.ProgramCode.Clear();
+                foreach (string item in form.ProgramCode)
                 {
-                    ((System.Collections.ArrayList)this.ProgramCode).Add((String)item);
+                    this.ProgramCode.Add(item);
                 }
                 Hint = form.Hint;
             }

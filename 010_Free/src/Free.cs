@@ -62,7 +62,7 @@ namespace Free
             {
 
                 ByteList message = new ByteList();
-                message.CommaText = (string)(this.ProgramCode)[0];
+                message.CommaText = this.ProgramCode[0];
                 Rcb4 r = MyCanvas.DataPack as Rcb4;
                 var port = r.ComPort;
                 if (Command.Synchronize(port, message.Bytes, ref data))
@@ -74,7 +74,7 @@ namespace Free
                     // plus five spare frames, e.g. Frame 10 and message[7] 3 give 80.
                     int interval = r.Config.Frame * (message[7] + 5);
                     port.ReadTimeout = interval;
-                    byte[] packet = new byte[8];
+                    byte[] packet = new byte[Command.COMPLETION_LENGTH];
                     if (Command.WaitResponse(port, ref packet) == false)
                     {
                         port.ReadTimeout = t;

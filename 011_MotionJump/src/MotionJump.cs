@@ -76,7 +76,7 @@ namespace MotionJump
                 foreach (string s in ProgramCode)
                     dlg.ProgramCode.Add(s);
             }
-            DialogResult result = ((Form)dlg).ShowDialog();
+            DialogResult result = dlg.ShowDialog();
             if (result == DialogResult.OK)
             {
                 // The stored code is replaced only when the user confirms with OK; on Cancel,

@@ -43,8 +43,7 @@ namespace Hold
 		}
 		public object Clone()
 		{
-			Hold ret = new Hold();
-			return ret;
+			return new Hold();
 		}
 		public override ActivityBase Run()
 		{
@@ -56,7 +55,7 @@ namespace Hold
 			if(ProgramCode.Count == 1)
 			{
 				ByteList list = new ByteList();
-				list.CommaText = (string)ProgramCode[0];
+				list.CommaText = ProgramCode[0];
 				Rcb4 rcb4 = MyCanvas.DataPack as Rcb4;
 				SerialPort rcPort = rcb4.ComPort;
 				if(LanraTro.Rcb4.Command.Synchronize(rcPort, list.Bytes, ref rbuf))
@@ -66,7 +65,7 @@ namespace Hold
 					// Wait budget is one frame period per count in byte 7 plus five spare, e.g.
 					// frame 10 and list[7] = 20 gives 10 * 25 = 250.
 					rcPort.ReadTimeout = frame * (list[7] + 5);
-					byte[] wbuf = new byte[8];
+					byte[] wbuf = new byte[LanraTro.Rcb4.Command.COMPLETION_LENGTH];
 					bool ret = LanraTro.Rcb4.Command.WaitResponse(rcPort, ref wbuf);
 					// Restore the port's own timeout so later activities on the shared port are
 					// not left with this step's value.

@@ -89,7 +89,7 @@ namespace CalibrateAD
                 SerialPort ComPort = (this.MyCanvas.DataPack as Rcb4).ComPort;
                 byte[] receiveData = new byte[4];
                 ByteList SendData = new ByteList();
-                SendData.CommaText = (string)this.ProgramCode[0];
+                SendData.CommaText = this.ProgramCode[0];
                 // The reply buffer length follows the command length: a 9-byte command expects a
                 // 5-byte reply, and every other command length expects a 4-byte reply.
                 if (SendData.Count == 9)

@@ -43,9 +43,7 @@ namespace UserCalc
         /// </summary>
         public object Clone()
         {
-            UserCalc activity = new UserCalc();
-
-            return activity;
+            return new UserCalc();
         }
 
         public override ActivityBase Run()
@@ -58,7 +56,7 @@ namespace UserCalc
 
             for (int i = 0; i < ProgramCode.Count; i++)
             {
-                packet.CommaText = (string)ProgramCode[i];
+                packet.CommaText = ProgramCode[i];
                 // The final command is the calculation, whose reply holds 3 bytes plus the data
                 // size at byte 8; the commands before it get a 4-byte reply.
                 if (i == ProgramCode.Count - 1)

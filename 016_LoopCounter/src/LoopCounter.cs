@@ -65,7 +65,7 @@ namespace LoopCounter
                 // Only runs when the first stored code has 0x07 and the second 0x0b at index 1;
                 // otherwise no serial traffic happens and the step passes control straight to
                 // base.Run with itself as result.
-                if (Initial[1] == 0x07 && Start[1] == 0x0b)
+                if (Initial[1] == Command.CMD_SUB && Start[1] == Command.CMD_CJMP)
                 {
                     rData = new byte[4];
                     // The counter address is the three bytes starting at index 3 of the first

@@ -27,7 +27,7 @@ namespace SetServoParameter
                 Extensions.Collections.ByteList buf = new Extensions.Collections.ByteList();
 				// ProgramCode[0] holds the command as comma-separated text, turned into bytes here
 				// before sending.
-				buf.CommaText = (string)ProgramCode[0];
+				buf.CommaText = ProgramCode[0];
 				// Sends the stored command over the controller's serial port and waits for a reply
 				// into rdata; the reply is not examined afterwards.
 				LanraTro.Rcb4.Command.Synchronize( (MyCanvas.DataPack as LanraTro.Rcb4.Rcb4).ComPort, buf.Bytes, ref rdata);

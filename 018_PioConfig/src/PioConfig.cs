@@ -56,7 +56,7 @@ namespace PioConfig
             if (ProgramCode.Count == 1)
             {
                 var din = new ByteList();
-                din.CommaText = (string)ProgramCode[0];
+                din.CommaText = ProgramCode[0];
                 if (Command.Synchronize(com, din.Bytes, ref tmps))
                 {
                     // Pause after a successful send before the next step runs.
@@ -76,7 +76,7 @@ namespace PioConfig
                 try
                 {
                     var sdin = new ByteList();
-                    sdin.CommaText = (string)ProgramCode[0];
+                    sdin.CommaText = ProgramCode[0];
                     if (sdin.Count == 9)
                     {
                         // Bytes 6 and 7 of the 9-byte stored command hold the port setting, so the

@@ -71,26 +71,26 @@ namespace Remix
         public System.Windows.Forms.DialogResult ShowDialog()
         {
             //ダイアログボックスにプログラムコードを渡す
-            LanraTro.Rcb4.Dialogs.RemixDialog cCopyDialog = new LanraTro.Rcb4.Dialogs.RemixDialog();
+            LanraTro.Rcb4.Dialogs.RemixDialog dialog = new LanraTro.Rcb4.Dialogs.RemixDialog();
             // The dialog works on a copy, so cancelling leaves the stored commands untouched.
             foreach (string c in ProgramCode)
             {
-                cCopyDialog.ProgramCode.Add(c);
+                dialog.ProgramCode.Add(c);
             }
-            cCopyDialog.Rcb4Settings = MyCanvas.DataPack as LanraTro.Rcb4.Rcb4;
+            dialog.Rcb4Settings = MyCanvas.DataPack as LanraTro.Rcb4.Rcb4;
             //ダイアログボックスを表示
-            if (cCopyDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
                 //プログラムコードを初期化
                 ProgramCode.Clear();
                 //プログラムコードを更新
-                foreach (string c in cCopyDialog.ProgramCode)
+                foreach (string c in dialog.ProgramCode)
                 {
                     ProgramCode.Add(c);
                 }
                 //ヒントを表示
-                Hint = cCopyDialog.Hint;
+                Hint = dialog.Hint;
             }
             // Always returns OK, even when the dialog was cancelled; only an OK result replaces
             // the stored commands and the hint.

@@ -67,7 +67,7 @@ namespace PlaySound
             SerialPort port = (MyCanvas.DataPack as Rcb4).ComPort;
             // Each stored line is comma-separated text; ByteList turns it into the bytes sent. The
             // list is reused, so each assignment replaces the previous line's bytes.
-            foreach (string str in (ArrayList)ProgramCode)
+            foreach (string str in ProgramCode)
             {
                 list.CommaText = str;
                 // The 100 ms pause follows only a command that Synchronize reports as accepted; a
@@ -89,17 +89,17 @@ namespace PlaySound
             dialog.Rcb4Settings = MyCanvas.DataPack as Rcb4;
             // The dialog edits a copy of the commands, so cancelling leaves this step's list
             // untouched.
-            foreach (string str in (ArrayList)ProgramCode)
+            foreach (string str in ProgramCode)
             {
-                ((ArrayList)dialog.ProgramCode).Add(str);
+                dialog.ProgramCode.Add(str);
             }
             DialogResult result = dialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                ((ArrayList)ProgramCode).Clear();
-                foreach (string str2 in (ArrayList)dialog.ProgramCode)
+                ProgramCode.Clear();
+                foreach (string str2 in dialog.ProgramCode)
                 {
-                    ((ArrayList)ProgramCode).Add(str2);
+                    ProgramCode.Add(str2);
                 }
                 Hint = dialog.Hint;
             }

@@ -65,10 +65,7 @@ namespace Ret
         /// </summary>
         public object Clone()
         {
-            //Build an instance
-            Ret cloneObj = new Ret();
-            //Return it
-            return (object)cloneObj;
+            return new Ret();
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace Anchor
             // block opens the dialog with its default name.
             if (this.ProgramCode.Count == 1)
             {
-                f.AnchorName = ProgramCode[0] as string;
+                f.AnchorName = ProgramCode[0];
             }
 
             //--- 画面を表示 ---

@@ -40,8 +40,8 @@ namespace CompareTimer
             // 通信待ち
             System.Threading.Thread.Sleep(100);
 
-            byte[] returnCode1;
-            ActivityBase tmp = this;
+            byte[] reply;
+            ActivityBase next = this;
             SerialPort sp = (MyCanvas.DataPack as Rcb4).ComPort;
             if (ProgramCode.Count == 2)
             {
@@ -51,10 +51,10 @@ namespace CompareTimer
                 commands.CommaText = this.ProgramCode[1].ToString();
                 // The comparison runs only when ProgramCode has two comma-separated byte lines,
                 // the first with 7 at index 1 and the second with 11 at index 1. Otherwise, or
-                // when the read fails, it waits 200 ms and tmp stays this activity.
-                if (commands0[1] == 7 && commands[1] == 11)
+                // when the read fails, it waits 200 ms and next stays this activity.
+                if (commands0[1] == Command.CMD_SUB && commands[1] == Command.CMD_CJMP)
                 {
-                    returnCode1 = new byte[5];
+                    reply = new byte[5];
                     // The timer id is the three bytes from index 3 of the first line. The
                     // threshold is the two bytes from index 6.
                     int TimerId = commands0[3, 3].ByteArrayToInt();
@@ -63,11 +63,11 @@ namespace CompareTimer
                     // overwritten by the read request.
                     byte cmp = commands[5];
                     commands.Bytes = Command.MoveRamToCom(TimerId, 2);
-                    if (Command.Synchronize(sp, commands.Bytes, ref returnCode1))
+                    if (Command.Synchronize(sp, commands.Bytes, ref reply))
                     {
                         // The reply is five bytes, and bytes 2 and 3 hold the timer's current
                         // value.
-                        int currentVal = new byte[] { returnCode1[2], returnCode1[3] }.ByteArrayToInt();
+                        int currentVal = new byte[] { reply[2], reply[3] }.ByteArrayToInt();
                         bool cmpResult = false;
                         // An unlisted comparison code leaves cmpResult false, so the No branch is
                         // followed.
@@ -94,26 +94,26 @@ namespace CompareTimer
                         }
                         if (cmpResult)
                         {
-                            // The first Yes line leaving this activity wins. If none exists, tmp
+                            // The first Yes line leaving this activity wins. If none exists, next
                             // stays this activity.
                             foreach (Flowchart.Line line in base.Lines)
                             {
                                 if (line.ConnectMode == Line.ConnectModes.True && line.From == this)
                                 {
-                                    tmp = line.To;
+                                    next = line.To;
                                     break;
                                 }
                             }
                         }
                         else
                         {
-                            // The first No line leaving this activity wins. If none exists, tmp
+                            // The first No line leaving this activity wins. If none exists, next
                             // stays this activity.
                             foreach (Flowchart.Line line in base.Lines)
                             {
                                 if (line.ConnectMode == Line.ConnectModes.False && line.From == this)
                                 {
-                                    tmp = line.To;
+                                    next = line.To;
                                     break;
                                 }
                             }
@@ -125,13 +125,13 @@ namespace CompareTimer
             }
 
             base.Checked = false;
-            return base.Run(tmp);
+            return base.Run(next);
         }
 
         public DialogResult ShowDialog()
         {
             CompareTimerDialog ctd = new CompareTimerDialog();
-            ctd.ActiveActivity = this as ActivityBase;
+            ctd.ActiveActivity = this;
             ctd.Rcb4Settings = base.MyCanvas.DataPack as Rcb4;
             // The existing code goes to the dialog only when it has the expected two lines. Any
             // other shape opens the dialog empty.

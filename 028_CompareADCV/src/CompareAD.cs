@@ -75,7 +75,7 @@ namespace CompareADCV
 		{
 			// Checked stays true for the whole send loop and is cleared before the base run.
 			Checked = true;
-			byte[] flg = new byte[4];
+			byte[] reply = new byte[4];
 
 			// Each stored string is one command: its comma text is parsed into bytes and sent in
 			// order over the configured serial port. An empty list sends nothing and goes straight
@@ -84,8 +84,8 @@ namespace CompareADCV
 				ByteList coms = new ByteList();
 				coms.CommaText = str;
 				// The ADD and SUB lines reply with their 2-byte result, the others with a 4-byte ack.
-				flg = new byte[coms[1] == 0x06 || coms[1] == 0x07 ? 5 : 4];
-				if(LanraTro.Rcb4.Command.Synchronize((MyCanvas.DataPack as Rcb4).ComPort, coms.Bytes, ref flg)) {
+				reply = new byte[coms[1] == LanraTro.Rcb4.Command.CMD_ADD || coms[1] == LanraTro.Rcb4.Command.CMD_SUB ? 5 : 4];
+				if(LanraTro.Rcb4.Command.Synchronize((MyCanvas.DataPack as Rcb4).ComPort, coms.Bytes, ref reply)) {
 					// The 200 ms pause follows only a command that Synchronize reports as
 					// successful; a failed send moves on to the next string at once.
 					Thread.Sleep(200);
