@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Flowchart.Resources;
 using Flowchart.Properties;
 using Flowchart.Activity;
-using MM = Extensions.Collections;
+using Extensions.Collections;
 using Extensions;
 using Extensions.Events;
 using System.Media;
@@ -112,8 +112,8 @@ namespace Flowchart
         private DragModes dragMode = DragModes.NoDrag;
         private EditModes editMode = EditModes.Select;
         private LineTypes lineType = LineTypes.Straight;
-        private MM.NameObjectCollection activities = new MM.NameObjectCollection();
-        private MM.NameObjectCollection lines = new MM.NameObjectCollection();
+        private NameObjectCollection activities = new NameObjectCollection();
+        private NameObjectCollection lines = new NameObjectCollection();
 
         private bool drawFlag = false;
         private Font displayFont = SystemInformation.MenuFont;
@@ -234,7 +234,7 @@ namespace Flowchart
         /// <summary>アクティビティデータ</summary>
         [Category("Data")]
         [Description("Control object data on the canvas")]
-        public MM.NameObjectCollection Activities
+        public NameObjectCollection Activities
         {
             get { return activities; }
             set { activities = value; }
@@ -243,7 +243,7 @@ namespace Flowchart
         /// <summary>連結線データ</summary>
         [Category("Data")]
         [Description("Line object data on the canvas")]
-        public MM.NameObjectCollection Lines
+        public NameObjectCollection Lines
         {
             get { return lines; }
             set { lines = value; }
@@ -500,10 +500,10 @@ namespace Flowchart
                                 dragMode = DragModes.Drag;
                                 int x = e.X - canvasMouseDownPoint.X;
                                 int y = e.Y - canvasMouseDownPoint.Y;
-                                (Parent as Panel).AutoScrollPosition =
+                                p.AutoScrollPosition =
                                     new Point(
-                                        -(Parent as Panel).AutoScrollPosition.X - x,
-                                        -(Parent as Panel).AutoScrollPosition.Y - y);
+                                        -p.AutoScrollPosition.X - x,
+                                        -p.AutoScrollPosition.Y - y);
                             }
                         }
                     }
@@ -884,7 +884,7 @@ namespace Flowchart
                         }
                         // A double click on empty canvas reports the canvas itself as the selected
                         // object.
-                        OnSelectObject(new TSelectObjectEventArgs((object)this));
+                        OnSelectObject(new TSelectObjectEventArgs(this));
                         Invalidate();
                         return;
                     }
@@ -1075,7 +1075,7 @@ namespace Flowchart
                                     Math.Abs(ptStart.Y - ptEnd.Y));
                                 drawFlag = false;
                             }
-                            OnSelectObject(new TSelectObjectEventArgs((object)this));
+                            OnSelectObject(new TSelectObjectEventArgs(this));
                         }
                     }
                     break;
@@ -2403,7 +2403,7 @@ namespace Flowchart
                         c.Text = activity.Text;
                         // The copied code replaces what the step's constructor wrote.
                         c.ProgramCode.Clear();
-                        (c.ProgramCode as ArrayList).AddRange(
+                        c.ProgramCode.AddRange(
                             activity.ProgramCode.ToStringArray());
                         c.Hint = activity.Hint;
                         c.InhibitRefresh = false;
@@ -3021,7 +3021,7 @@ namespace Flowchart
                 // Run returns the next box, or Empty when there is none. The program code of the
                 // box that was just run is sent only after Run has returned.
                 activeActivity = activeActivity.Run();
-                foreach (string s in old.ProgramCode as ArrayList)
+                foreach (string s in old.ProgramCode)
                 {
                     OnSendMessage(new TMessageEventArgs(
                         TMessageEventArgs.MessageTypes.OutputProgram, s));
@@ -3115,7 +3115,7 @@ namespace Flowchart
                             ActivityBase.MotionFlags.Pause;
                     }
                     activeActivity = activeActivity.Run();
-                    foreach (string s in old.ProgramCode as ArrayList)
+                    foreach (string s in old.ProgramCode)
                     {
                         OnSendMessage(new TMessageEventArgs(
                             TMessageEventArgs.MessageTypes.OutputProgram, s));
@@ -3246,8 +3246,8 @@ namespace Flowchart
                     int imageIndex =
                         (int)this.LocalActivityInfo.ImagePath[(c as IActivity).BaseName];
                     c.Image = this.LocalActivityInfo.SmallImageList.Images[imageIndex];
-                    c.ProgramCode = new MM.StringList();
-                    (c.ProgramCode as ArrayList).AddRange(programCodes);
+                    c.ProgramCode = new StringList();
+                    c.ProgramCode.AddRange(programCodes);
                 }
                 catch
                 {
@@ -3407,7 +3407,7 @@ namespace Flowchart
             {
                 if (obj is ActivityData)
                 {
-                    new MM.StringList();
+                    new StringList();
                     ActivityData data = obj as ActivityData;
                     // Each box is rebuilt from the registered template named by BaseName. Only the
                     // fields listed here are taken from the file.
@@ -3497,16 +3497,16 @@ namespace Flowchart
                         // ConnectTypes and ConnectedGuids are parallel comma lists, and entry i of
                         // one goes with entry i of the other, so both have to be written in the
                         // same order. SaveXml writes them in that order.
-                        MM.StringList connectedTypeList = new MM.StringList();
+                        StringList connectedTypeList = new StringList();
                         connectedTypeList.CommaText = data.ConnectTypes;
-                        MM.StringList connectedGuidList = new MM.StringList();
+                        StringList connectedGuidList = new StringList();
                         // Empty entries are dropped from the GUID list so that a box without lines
                         // gives zero iterations instead of one empty GUID.
                         connectedGuidList.AllowEmptyEntry = false;
                         connectedGuidList.CommaText = data.ConnectedGuids;
                         for (int i = 0; i < connectedGuidList.Count; i++)
                         {
-                            Guid guid = new Guid(connectedGuidList[i] as string);
+                            Guid guid = new Guid(connectedGuidList[i]);
                             Line lineRefered = lines[guid.ToString()] as Line;
                             // The type text is parsed by ConnectStatus name, such as
                             // "BeginConnect", which is the form SaveXml writes.
@@ -3555,7 +3555,7 @@ namespace Flowchart
             {
                 if (obj is ActivityData)
                 {
-                    new MM.StringList();
+                    new StringList();
                     ActivityData data = obj as ActivityData;
                     object newObj = localActivityInfo.Items[data.BaseName];
                     try
@@ -3627,15 +3627,15 @@ namespace Flowchart
                             newActivity.Image = null;
                         }
 
-                        MM.StringList connectedTypeList = new MM.StringList();
+                        StringList connectedTypeList = new StringList();
                         connectedTypeList.CommaText = data.ConnectTypes;
-                        MM.StringList connectedGuidList = new MM.StringList();
+                        StringList connectedGuidList = new StringList();
                         connectedGuidList.CommaText = data.ConnectedGuids;
-                        MM.ByteList priorities = new MM.ByteList();
+                        ByteList priorities = new ByteList();
                         priorities.CommaText = data.PriorityList.CommaText;
                         for (int i = 0; i < connectedGuidList.Count; i++)
                         {
-                            Guid guid = new Guid(connectedGuidList[i] as string);
+                            Guid guid = new Guid(connectedGuidList[i]);
                             // Guid.Empty entries stand for unused slots in the old format and are
                             // skipped.
                             if (guid != Guid.Empty)
@@ -3736,13 +3736,13 @@ namespace Flowchart
                 data.Description = (activity as IActivity).Description;
                 data.Group = (activity as IActivity).Group;
                 data.Hint = activity.Hint;
-                data.ProgramCode = new MM.StringList();
+                data.ProgramCode = new StringList();
                 foreach (string s in activity.ProgramCode)
                 {
-                    (data.ProgramCode as ArrayList).Add(s);
+                    data.ProgramCode.Add(s);
                 }
-                MM.StringList guidList = new MM.StringList();
-                MM.StringList typeList = new MM.StringList();
+                StringList guidList = new StringList();
+                StringList typeList = new StringList();
                 // The GUID and type lists are filled in the same loop so that their entries stay
                 // paired by index.
                 foreach (Line line in activity.Lines)
@@ -3878,7 +3878,7 @@ namespace Flowchart
                 newActivity.Text = activity.Text;
                 newActivity.Hint = activity.Hint;
                 newActivity.ProgramCode.Clear();
-                (newActivity.ProgramCode as ArrayList).AddRange(
+                newActivity.ProgramCode.AddRange(
                     activity.ProgramCode.ToStringArray());
                 newActivity.InhibitRefresh = false;
                 backup.Add(newActivity.GUID, newActivity);
