@@ -60,9 +60,9 @@ namespace StandIn
 			ram[0] = 0x03;
 			for (int i = 0; i < 35; i++)
 			{
-				PutWord(ram, 0x44 + 2 * i, 0x90 + 20 * i);
-				PutWord(ram, 0x90 + 20 * i + 4, 7500);
-				PutWord(ram, 0x90 + 20 * i + 6, 7500);
+				PutWord(ram, 0x44 + 2 * i, SlotBase + SlotSize * i);
+				PutWord(ram, SlotBase + SlotSize * i + 4, 7500);
+				PutWord(ram, SlotBase + SlotSize * i + 6, 7500);
 			}
 			PutWord(ram, 0x8A, 0x34C);
 			PutWord(ram, 0x8C, 0x357);
