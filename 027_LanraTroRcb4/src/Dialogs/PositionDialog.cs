@@ -405,7 +405,7 @@ namespace LanraTro.Rcb4.Dialogs {
 			NameObjectCollection noc = new NameObjectCollection();
 			ByteList code = new ByteList();
 			if (ProgramCode.Count != 0) {
-				code.CommaText = ProgramCode[0] as string;
+				code.CommaText = ProgramCode[0];
 			}
 
 			// A stored command longer than 10 bytes is decoded. Selection bits give the ids, the
@@ -529,7 +529,7 @@ namespace LanraTro.Rcb4.Dialogs {
 			ByteList listPosition = new ByteList();
 
 			// Only device numbers 0 to 34 are sent, and other keys in noc are dropped.
-			for (int i = 0; i < 35; i++) {
+			for (int i = 0; i < Rcb4.ServoCount; i++) {
 				if (noc.Contains(i.ToString())) {
 					listId.Add((byte)i);
 					listPosition.AddRange(ByteConverter.Int16ToByteArray((int)noc[i.ToString()]));

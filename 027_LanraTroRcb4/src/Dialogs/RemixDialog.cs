@@ -389,8 +389,7 @@ namespace LanraTro.Rcb4.Dialogs
         private void mixingChannelSelectBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             MixingConfigPanel.MixingChannels channel = MixingConfigPanel.MixingChannels.Mix1;
-            int idx = this.mixingChannelSelectBox.SelectedIndex;
-            switch (idx)
+            switch (this.mixingChannelSelectBox.SelectedIndex)
             {
                 case 0: channel = MixingConfigPanel.MixingChannels.Mix1; break;
                 case 1: channel = MixingConfigPanel.MixingChannels.Mix2; break;
@@ -447,7 +446,6 @@ namespace LanraTro.Rcb4.Dialogs
 
         private void writeToRamButton_Click(object sender, EventArgs e)
         {
-            Keys mKey = ModifierKeys;
 
             if (this.rcb4Settings.ComPort == null)
             {

@@ -509,7 +509,7 @@ namespace LanraTro.Rcb4.Dialogs
 			if (this.programCode.Count == 1)
 			{
 				ByteList temp = new ByteList();
-				temp.CommaText = (string)this.programCode[0];
+				temp.CommaText = this.programCode[0];
 				// Bytes 3 to 5 of the stored command hold the target address; the total length
 				// decides the value width (9 bytes for two, 8 for one, 13 for six).
 				int target = ByteConverter.ByteArrayToInt(temp[3,3]);
@@ -814,7 +814,7 @@ namespace LanraTro.Rcb4.Dialogs
 			if (this.programCode.Count == 1)
 			{
 				ByteList command = new ByteList();
-				command.CommaText = (string)this.programCode[0];
+				command.CommaText = this.programCode[0];
 				// Buffer for the reply to the write.
 				byte[] returnData = new byte[4];
 				if(Command.Synchronize(this.rcb4Settings.ComPort, command.Bytes,ref returnData))

@@ -187,7 +187,7 @@ namespace LanraTro.Rcb4.Dialogs
 			if (ProgramCode.Count == 1)
 			{
 				ByteList received = new ByteList();
-				received.CommaText = ProgramCode[0] as string;
+				received.CommaText = ProgramCode[0];
 				// A 7-byte step holds the device number at byte 2, the frame at byte 3 and the
 				// position at bytes 4-5.
 				if (received.Count == 7)

@@ -78,7 +78,7 @@ namespace LanraTro.Rcb4.Dialogs
 			if ( programCode.Count == 3 ) {
 				// 取得可能なデータがあればCommaTextプロパティに代入、さもなくば空文字が変えされるようにすことでCountプロパティを０にする 2019年7月10日
 				ByteList Codes = new ByteList();
-				Codes.CommaText = (string)programCode[0];
+				Codes.CommaText = programCode[0];
 				// If any step is not 10 bytes long, the read-back is abandoned and the default
 				// selections stay.
 				if ( Codes.Count != 10 ) {
@@ -89,7 +89,7 @@ namespace LanraTro.Rcb4.Dialogs
 				command = ByteConverter.ByteArrayToInt(Codes[3,2]); // 2019年7月10日
 
 				// 取得可能なデータがあればCommaTextプロパティに代入、さもなくば空文字が変えされるようにすことでCountプロパティを０にする 2019年7月10日
-				Codes.CommaText = (string)programCode[1];
+				Codes.CommaText = programCode[1];
 				if ( Codes.Count != 10 ) {
 					return;
 				}
@@ -98,7 +98,7 @@ namespace LanraTro.Rcb4.Dialogs
 				receivingData = ByteConverter.ByteArrayToInt(Codes[3,2]); // 2019年7月10日
 
 				// 取得可能なデータがあればCommaTextプロパティに代入、さもなくば空文字が変えされるようにすことでCountプロパティを０にする 2019年7月10日
-				Codes.CommaText = (string)programCode[2];
+				Codes.CommaText = programCode[2];
 				if ( Codes.Count != 10 ) {
 					return;
 				}

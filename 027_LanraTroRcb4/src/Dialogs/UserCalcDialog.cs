@@ -220,8 +220,7 @@ namespace LanraTro.Rcb4.Dialogs
 					}
 					else if( adrs >= 850 && adrs <= 853 ) {
 						// 850-853 are PA1-PA4, e.g. 852 selects index 2, shown as PA3.
-						int s = adrs - 850;
-						paSelectBox.SelectedIndex = s;
+						paSelectBox.SelectedIndex = adrs - 850;
 						paRadioButton.Checked = true;
 						if( code >= 1111 && code < 1122 ) {
 							counterComboBox.SelectedIndex = index;
@@ -246,19 +245,19 @@ namespace LanraTro.Rcb4.Dialogs
 					// Operator bytes 6-10 map in order to operator list entries 0-4. Any other
 					// value clears the operator, and SetCommand then builds nothing.
 					switch( bs[1] ) {
-						case 6:
+						case Command.CMD_ADD:
 							operatorSelectBox.SelectedIndex = 0;
 							break;
-						case 7:
+						case Command.CMD_SUB:
 							operatorSelectBox.SelectedIndex = 1;
 							break;
-						case 8:
+						case Command.CMD_MUL:
 							operatorSelectBox.SelectedIndex = 2;
 							break;
-						case 9:
+						case Command.CMD_DIV:
 							operatorSelectBox.SelectedIndex = 3;
 							break;
-						case 10:
+						case Command.CMD_MOD:
 							operatorSelectBox.SelectedIndex = 4;
 							break;
 						default:
@@ -390,7 +389,7 @@ namespace LanraTro.Rcb4.Dialogs
 			}
 			else if( adrRadioButton.Checked ) {
 				if( adrSelectBox.SelectedIndex != -1 ) {
-					adr_dest = (int)adrSelectBox.SelectedIndex * 2 + 12;
+					adr_dest = adrSelectBox.SelectedIndex * 2 + 12;
 					val = "AD Ref";
 					item = adrSelectBox.Text;
 					adr_src = calcCounterRadioButton.Checked ? GetCounterAddress( counterComboBox.SelectedIndex )
@@ -411,7 +410,7 @@ namespace LanraTro.Rcb4.Dialogs
 			}
 			else if( counterRadioButton.Checked ) {
 				if( counterSelectBox.SelectedIndex != -1 ) {
-					adr_dest = (int)counterSelectBox.SelectedIndex + 1111;
+					adr_dest = counterSelectBox.SelectedIndex + 1111;
 					val = "Counter";
 					item = counterSelectBox.Text;
 					adr_src = GetCounterAddress( counterComboBox.SelectedIndex );
@@ -420,7 +419,7 @@ namespace LanraTro.Rcb4.Dialogs
 			}
 			else if( userParamRadioButton.Checked ) {
 				if( userParamSelectBox.SelectedIndex != -1 ) {
-					adr_dest = (int)userParamSelectBox.SelectedIndex * 2 + 1122;
+					adr_dest = userParamSelectBox.SelectedIndex * 2 + 1122;
 					val = "User Parameter";
 					item = userParamSelectBox.Text;
 					adr_src = calcCounterRadioButton.Checked ? GetCounterAddress( counterComboBox.SelectedIndex )

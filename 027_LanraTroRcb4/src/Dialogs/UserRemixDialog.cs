@@ -54,11 +54,11 @@ namespace LanraTro.Rcb4.Dialogs
 
             // The two arrays are paired by index and must stay the same length and order. The OFF
             // entry maps to 0xFFFF, so a port set to OFF is written as the two bytes 0xFF 0xFF.
-            string[] adPorts = new string[]{Properties.Resources.OFF, "U01", "U02", "U03", "U04", "U05", "U06", "U07", "U08", "U09", "U10", "U11", "U12", "U13", "U14", "U15", "U16", "U17", "U18", "U19", "U20"};
-            int[] adPortAddresses = new int[] {0xFFFF, 0x4462, 0x4464, 0x4466, 0x4468, 0x446a, 0x446c, 0x446e, 0x4470, 0x4472, 0x4474, 0x4476, 0x4478, 0x447a, 0x447c, 0x447e, 0x4480, 0x4482, 0x4484, 0x4486, 0x4488};
-            for ( int i=0; i<adPorts.Length; i++ )
+            string[] portNames = new string[]{Properties.Resources.OFF, "U01", "U02", "U03", "U04", "U05", "U06", "U07", "U08", "U09", "U10", "U11", "U12", "U13", "U14", "U15", "U16", "U17", "U18", "U19", "U20"};
+            int[] portAddresses = new int[] {0xFFFF, 0x4462, 0x4464, 0x4466, 0x4468, 0x446a, 0x446c, 0x446e, 0x4470, 0x4472, 0x4474, 0x4476, 0x4478, 0x447a, 0x447c, 0x447e, 0x4480, 0x4482, 0x4484, 0x4486, 0x4488};
+            for ( int i=0; i<portNames.Length; i++ )
             {
-                this.portList.Add(adPorts[i], adPortAddresses[i]);
+                this.portList.Add(portNames[i], portAddresses[i]);
             }
 
             this.mixSettingListView1.MouseWheel += new MouseEventHandler(mixSettingListView_MouseWheel);
@@ -92,7 +92,7 @@ namespace LanraTro.Rcb4.Dialogs
                 // later one is kept.
                 if ( cmd.Count == 13 )
                 {
-                    mixingStructure[cmd[4]] = cmd as Extensions.Collections.ByteList;
+                    mixingStructure[cmd[4]] = cmd;
                 }
             }
 
@@ -339,8 +339,7 @@ namespace LanraTro.Rcb4.Dialogs
             {
                 // Text that doesn't parse, or lies outside min..max (the Value setter throws),
                 // starts the editor at 0.
-                decimal val = decimal.Parse(item.Text);
-                numUpDown.Value = val;
+                numUpDown.Value = decimal.Parse(item.Text);
             }
             catch
             {
@@ -473,7 +472,7 @@ namespace LanraTro.Rcb4.Dialogs
             // 5 rate 1.
             Point location = new Point(hittest.Item.Index, hittest.Item.SubItems.IndexOf(hittest.SubItem));
             Rectangle rect = listView.Items[location.X].SubItems[location.Y].Bounds;
-            ListViewItem.ListViewSubItem subitem = listView.Items[location.X].SubItems[location.Y] as ListViewItem.ListViewSubItem;
+            ListViewItem.ListViewSubItem subitem = listView.Items[location.X].SubItems[location.Y];
                 // The row is kept on the sub item so that edit handlers can rebuild that row's
                 // command.
                 subitem.Tag = listView.Items[location.X];

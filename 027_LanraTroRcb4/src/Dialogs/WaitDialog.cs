@@ -92,18 +92,18 @@ namespace LanraTro.Rcb4.Dialogs
 			if(programCode.Count == 3)
 			{
                 ByteList bl = new ByteList();
-                bl.CommaText = (string)programCode[0];
+                bl.CommaText = programCode[0];
                 if (bl.Count != 9)
                 {
                     return;
                 }
                 // Bytes 3–5 hold the timer address and bytes 6–7 the wait in tenths. For example,
                 // address 0x40 (64) gives index (64 - 60) / 2 = 2, and 25 gives 2.5.
-                int index = ByteConverter.ByteArrayToInt32(bl[3, 3]);
+                int address = ByteConverter.ByteArrayToInt32(bl[3, 3]);
                 int wtime = ByteConverter.ByteArrayToInt16(bl[6, 2]);
                 // Setting these controls raises their change handlers, so SetCommand rebuilds
                 // programCode from the restored values.
-                timerSelectBox.SelectedIndex = (index - 60) / 2;
+                timerSelectBox.SelectedIndex = (address - 60) / 2;
                 waitUpDown.Value = (wtime) * 0.1M;
 			}
 		}
@@ -122,7 +122,7 @@ namespace LanraTro.Rcb4.Dialogs
 
 		private void SetCommand()
 		{
-			int com = 0;
+			int timerAddress = 0;
 
             // With no timer or a zero wait, programCode, the status text and the hint keep their
             // previous contents.
@@ -136,23 +136,23 @@ namespace LanraTro.Rcb4.Dialogs
             }
 
             // Timer addresses are 0x3C + 2 × index, so 0 gives 0x3C (60) and 3 gives 0x42 (66).
-            // Any other index leaves com at 0 and nothing is built.
+            // Any other index leaves timerAddress at 0 and nothing is built.
             switch (timerSelectBox.SelectedIndex)
             {
                 case 0:
-                    com = 0x3C;
+                    timerAddress = 0x3C;
                     break;
                 case 1:
-                    com = 0x3E;
+                    timerAddress = 0x3E;
                     break;
                 case 2:
-                    com = 0x40;
+                    timerAddress = 0x40;
                     break;
                 case 3:
-                    com = 0x42;
+                    timerAddress = 0x42;
                     break;
             }
-            if (com == 0)
+            if (timerAddress == 0)
             {
                 return;
             }            
@@ -161,16 +161,16 @@ namespace LanraTro.Rcb4.Dialogs
 
             // The wait is sent in tenths of the shown value, so 2.5 becomes 25. The control's
             // maximum of 600.0 becomes 6000, which fits in 16 bits.
-            code.Bytes = Command.MoveComToRam(com, ByteConverter.Int16ToByteArray((int)(waitUpDown.Value * 10)));
+            code.Bytes = Command.MoveComToRam(timerAddress, ByteConverter.Int16ToByteArray((int)(waitUpDown.Value * 10)));
             programCode.Add(code.CommaText);
 
-            code.Bytes = Command.Sub(Command.DeviceTypes.COM, Command.DeviceTypes.RAM, Command.SubstitutionTypes.Dispose, 0, com, 0, 0, 2, ByteConverter.Int16ToByteArray(0x8000));
+            code.Bytes = Command.Sub(Command.DeviceTypes.COM, Command.DeviceTypes.RAM, Command.SubstitutionTypes.Dispose, 0, timerAddress, 0, 0, 2, ByteConverter.Int16ToByteArray(0x8000));
             programCode.Add(code.CommaText);
 
             code.Bytes = Command.CompareJump(0x7FFFFFFF, Command.CalcResultTypes.NotEquals);
             programCode.Add(code.CommaText);
 
-			statusLabel.Text = (string)programCode[0];
+			statusLabel.Text = programCode[0];
 			hint = string.Format("{0} = {1}", this.timerSelectBox.Text, this.waitUpDown.Value);
 		}
 
