@@ -77,9 +77,9 @@ namespace AnyString
                     // that takes 5 bytes, indexes 6 through 10.
                     Sdat.Bytes = Rdat[6, Rdat.Count - 7];
                     string strMsg = string.Empty;
-                    for(int i = 6; i < Rdat.Count - 1; i++)
+                    foreach(byte b in Sdat)
                     {
-                        strMsg += Convert.ToChar(Rdat[i]);
+                        strMsg += Convert.ToChar(b);
                     }
                     new LanraTro.Rcb4.Dialogs.AnyStringDialog() {
                         AnyStringData = strMsg
