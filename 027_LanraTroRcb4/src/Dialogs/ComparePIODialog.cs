@@ -311,7 +311,6 @@ namespace LanraTro.Rcb4.Dialogs
 			(selectPioValueComboBox.Tag as ListViewItem.ListViewSubItem).Text =
 				selectPioValueComboBox.Text;
 			this.selectPioValueComboBox_Leave(sender,e);
-			SetCommand();
 		}
 		// 編集用コンボボックスを取り外す
 		private void selectPioValueComboBox_Leave(object sender, EventArgs e)
