@@ -59,7 +59,6 @@ namespace HeartToHeart4.Dialog
 			{
 				widthUpDown.Value = System.Math.Max( widthUpDown.Minimum, System.Math.Min( widthUpDown.Maximum, value.Width ) );
 				heightUpDown.Value = System.Math.Max( heightUpDown.Minimum, System.Math.Min( heightUpDown.Maximum, value.Height ) );
-				newSize = new Size( (int)widthUpDown.Value, (int)heightUpDown.Value );
 			}
 		}
 
