@@ -140,6 +140,8 @@ public class StepDialogTestsB
 		Rcb4 project = new Rcb4();
 		project.GetServoData("Servo00").Mode = project.GetServoData("Servo01").Mode = ICSBase.Modes.Normal;
 		string[] stored = { "13,0,19,14,0,0,100,68,10,255,255,1,223", "13,0,19,14,1,0,106,68,251,255,255,1,215" };
+		Func<UserRemixDialog, string, ListViewItem> row = (remix, name) => Field<ListView>(remix, "mixSettingListView1").Items.Cast<ListViewItem>()
+			.Concat(Field<ListView>(remix, "mixSettingListView2").Items.Cast<ListViewItem>()).Single(i => i.Text == name);
 		OnUiThread(() =>
 		{
 			UserRemixDialog dialog = new UserRemixDialog { Rcb4Settings = project };
@@ -147,8 +149,7 @@ public class StepDialogTestsB
 				dialog.ProgramCode.Add(line);
 			PressOk(dialog, () =>
 			{
-				ListViewItem servo = Field<ListView>(dialog, "mixSettingListView1").Items.Cast<ListViewItem>()
-					.Concat(Field<ListView>(dialog, "mixSettingListView2").Items.Cast<ListViewItem>()).Single(i => i.Text == "Servo01");
+				ListViewItem servo = row(dialog, "Servo01");
 				Assert.Equal(new[] { "U05", "-5", "OFF" }, new[] { servo.SubItems[2].Text, servo.SubItems[3].Text, servo.SubItems[4].Text });
 			});
 			Assert.Equal(stored, dialog.ProgramCode.ToStringArray());
@@ -156,8 +157,7 @@ public class StepDialogTestsB
 			// Two lines for one device number: the list loads with the later one.
 			UserRemixDialog shared = new UserRemixDialog { Rcb4Settings = project };
 			shared.ProgramCode.AddRange(new[] { stored[0], stored[1].Replace("13,0,19,14,1,", "13,0,19,14,0,") });
-			PressOk(shared, () => Assert.Equal("U05", Field<ListView>(shared, "mixSettingListView1").Items.Cast<ListViewItem>()
-				.Concat(Field<ListView>(shared, "mixSettingListView2").Items.Cast<ListViewItem>()).Single(i => i.Text == "Servo00").SubItems[2].Text));
+			PressOk(shared, () => Assert.Equal("U05", row(shared, "Servo00").SubItems[2].Text));
 		});
 	}
 
