@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Extensions.Collections;
 using Flowchart;
 using Flowchart.Activity;
@@ -29,6 +31,31 @@ public class PluginTests
 		Assert.Superset(new HashSet<string>(steps), new HashSet<string>(LoadToolBox().Items.AllKeys));
 	}
 
+	[Fact]
+	public void ToolBoxLoadGoesOnPastADllThatIsNoPlugIn()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(dir);
+		File.WriteAllBytes(Path.Combine(dir, "Native.dll"), new byte[] { 0x7F, 0x45, 0x4C, 0x46, 2, 1, 1, 0 });
+		File.Copy(((IActivity)LoadToolBox().Items["Wait"]).Path, Path.Combine(dir, "Wait.dll"));
+		ActivityInfo info = new ActivityInfo();
+		UiTesting.OnUiThread(() =>
+		{
+			// The load reports the DLL in a message box, closed here as the user would.
+			Timer answer = new Timer { Interval = 10 };
+			answer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+					if (open.GetType().Name == "MessageBoxForm") open.Close();
+			};
+			answer.Start();
+			info.Load(dir);
+			answer.Stop();
+		});
+		Directory.Delete(dir, true);
+		Assert.Equal(new[] { "Wait" }, info.Items.AllKeys);
+	}
+
 	private static void Join(Canvas canvas, ActivityBase from, ActivityBase to, Line.ConnectModes mode)
 	{
 		Line line = new Line(Guid.NewGuid()) { Path = new[] { from.Center, to.Center }, From = from, To = to, ConnectMode = mode };
@@ -54,7 +81,9 @@ public class PluginTests
 		canvas.SaveXml(file);
 
 		Canvas loaded = new Canvas { LocalActivityInfo = info };
-		Assert.True(loaded.LoadXml(file));
+		// Another program has the chart open for reading.
+		using (File.OpenRead(file))
+			Assert.True(loaded.LoadXml(file));
 		File.Delete(file);
 		Assert.Equal(3, loaded.Activities.Count);
 		Assert.Equal(ActivityBase.MotionFlags.Start, wait.MotionFlag);

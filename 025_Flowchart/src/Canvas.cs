@@ -1875,8 +1875,11 @@ namespace Flowchart
                 switch (activity.MotionFlag)
                 {
                     case ActivityBase.MotionFlags.None:
-                        g.DrawImage(activity.Image, logicalLocation.X + iconOffset,
-                            logicalLocation.Y + iconOffset);
+                        if (activity.Image != null)
+                        {
+                            g.DrawImage(activity.Image, logicalLocation.X + iconOffset,
+                                logicalLocation.Y + iconOffset);
+                        }
                         break;
                     case ActivityBase.MotionFlags.Start:
                         g.DrawImage(Properties.Resources.Flag_redHS,
@@ -1962,8 +1965,11 @@ namespace Flowchart
                 switch (ctrl.MotionFlag)
                 {
                     case ActivityBase.MotionFlags.None:
-                        g.DrawImage(ctrl.Image, logicalLocation.X + iconOffset,
-                            logicalLocation.Y + iconOffset);
+                        if (ctrl.Image != null)
+                        {
+                            g.DrawImage(ctrl.Image, logicalLocation.X + iconOffset,
+                                logicalLocation.Y + iconOffset);
+                        }
                         break;
                     case ActivityBase.MotionFlags.Start:
                         g.DrawImage(Properties.Resources.Flag_redHS,
@@ -3046,6 +3052,7 @@ namespace Flowchart
         /// <summary>作画実行</summary>
         public void MotionPlay(bool repeat, bool restart)
         {
+        play:
             motionStopFlag = false;
             this.DeSelectAll();
 
@@ -3138,7 +3145,7 @@ namespace Flowchart
             // 連続再生
             if (repeat)
             {
-                MotionPlay(repeat, restart);
+                goto play;
             }
         }
 
@@ -3328,7 +3335,7 @@ namespace Flowchart
 
 
             // ファイルから読み込んでコントロールリストを復元する
-            using (FileStream fs = new FileStream(filename, FileMode.Open))
+            using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 try
                 {
@@ -3358,7 +3365,7 @@ namespace Flowchart
                 new Type[] { typeof(ActivityData), 
                     typeof(LineData) });
             // ファイルから読み込んでコントロールリストを復元する
-            using (FileStream fs = new FileStream(filename, FileMode.Open))
+            using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 try
                 {

@@ -202,7 +202,7 @@ namespace Flowchart.Activity
                     //アセンブリにアクセス
                     try
                     {
-                        // Only the four exception types caught below are reported; any other
+                        // Only the six exception types caught below are reported; any other
                         // failure while loading or reflecting leaves Load and stops the scan.
                         Assembly asm = Assembly.LoadFrom(file);
 
@@ -280,6 +280,14 @@ namespace Flowchart.Activity
                         MessageBox.Show(ex.ToString());
                     }
                     catch (NotSupportedException ex)
+                    {
+                        MessageBox.Show(ex.ToString());
+                    }
+                    catch (BadImageFormatException ex)
+                    {
+                        MessageBox.Show(ex.ToString());
+                    }
+                    catch (ReflectionTypeLoadException ex)
                     {
                         MessageBox.Show(ex.ToString());
                     }
